@@ -10,7 +10,7 @@ namespace Elegant.Ui
     /// <summary>
     /// Office 2013 RED paint manager for <see cref="BackstageViewButton"/> control.
     /// </summary>
-    public class BackstageViewButton2013PaintManager : BackstageViewButtonBasePaintManager
+    public class BackstageViewButton2013PaintManager : BackstageViewButtonBasePaintManager, IButtonPaintManager
     {
         /// <summary>
         /// Gets the glyph displayed in the background of the control.

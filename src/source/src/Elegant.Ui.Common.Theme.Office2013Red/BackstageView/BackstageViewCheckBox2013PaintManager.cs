@@ -9,7 +9,7 @@ namespace Elegant.Ui
     /// <summary>
     /// Office 2013 RED paint manager for <see cref="BackstageViewCheckBox"/> control.
     /// </summary>
-    public class BackstageViewCheckBox2013PaintManager : BackstageViewToggleButtonWithCheckMarkPaintManagerBase
+    public class BackstageViewCheckBox2013PaintManager : BackstageViewToggleButtonWithCheckMarkPaintManagerBase, ICheckBoxPaintManager
     {
         /// <summary>
         /// Returns check mark to paint for <paramref name="toggleButton"/>.

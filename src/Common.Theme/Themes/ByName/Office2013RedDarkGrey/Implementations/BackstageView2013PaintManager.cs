@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Elegant.Ui.Common.Theme;
-using Elegant.Ui.Common.Theme.Office2010Black;
 
 namespace Elegant.Ui.CommonFiles
 {

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Elegant.Ui.Common.Theme;
-using Elegant.Ui.Common.Theme.Office2010Black;
 
 namespace Elegant.Ui.CommonFiles
 {
