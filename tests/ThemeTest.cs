@@ -1,0 +1,131 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Elegant.Ui;
+using Elegant.Ui.Common.Theme.Office2013RedDarkGrey;
+using Elegant.Ui.Properties;
+using Xunit;
+
+namespace Office2013RedDarkGrey.Tests
+{
+    /// <summary>
+    /// Loads the theme as the library would, and paints through it onto bitmaps. The placeholder art is one plain
+    /// colour per image, so a painted pixel tells which image a glyph was made from.
+    /// </summary>
+    public abstract class ThemeTest
+    {
+        protected ThemeTest()
+        {
+            Office2013RedDarkGreyTheme.Load();
+        }
+
+        protected static ICommonPaintManagerFactory Factory
+        {
+            get { return Elegant.Ui.Control.CommonPaintManagerFactory; }
+        }
+
+        protected static IBackstageViewPaintManager Backstage
+        {
+            get { return Factory.BackstageViewPaintManager; }
+        }
+
+        protected static readonly Color Blank = Color.FromArgb(1, 2, 3);
+
+        protected static T Sized<T>(T control, int width, int height) where T : System.Windows.Forms.Control
+        {
+            control.Size = new Size(width, height);
+            return control;
+        }
+
+        /// <summary>
+        /// Paints onto a bitmap of the control's size, first filled with <see cref="Blank"/>.
+        /// </summary>
+        protected static Bitmap Paint(System.Windows.Forms.Control control, Action<PaintEventArgs> paint)
+        {
+            Bitmap bitmap = new Bitmap(control.Width, control.Height);
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                g.Clear(Blank);
+                paint(new PaintEventArgs(g, control.ClientRectangle));
+            }
+
+            return bitmap;
+        }
+
+        /// <summary>
+        /// Whether anything was painted over <see cref="Blank"/> inside the area (the whole bitmap by default).
+        /// </summary>
+        protected static bool Painted(Bitmap bitmap, Rectangle? area = null)
+        {
+            Rectangle bounds = Rectangle.Intersect(area ?? new Rectangle(Point.Empty, bitmap.Size), new Rectangle(Point.Empty, bitmap.Size));
+            for (int y = bounds.Top; y < bounds.Bottom; y++)
+            {
+                for (int x = bounds.Left; x < bounds.Right; x++)
+                {
+                    if (bitmap.GetPixel(x, y) != Blank)
+                    {
+                        return true;
+                    }
+                }
+            }
+
+            return false;
+        }
+
+        protected static Color ColorOf(Glyph glyph)
+        {
+            using (Bitmap bitmap = new Bitmap(48, 48))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                g.Clear(Blank);
+                glyph.Render(null, g, new Rectangle(0, 0, 48, 48));
+                return bitmap.GetPixel(24, 24);
+            }
+        }
+
+        /// <summary>
+        /// The theme's image of that name.
+        /// </summary>
+        protected static Bitmap Art(string name)
+        {
+            return (Bitmap)Resources.ResourceManager.GetObject(name, null);
+        }
+
+        protected static void AssertTexture(string expected, Glyph glyph)
+        {
+            Assert.Equal(Art(expected).GetPixel(24, 24), ColorOf(glyph));
+        }
+
+        protected static void AssertColor(Color expected, Color actual)
+        {
+            Assert.Equal(expected.ToArgb(), actual.ToArgb());
+        }
+
+        /// <summary>
+        /// The glyphs that <paramref name="glyph"/> gives for the control in each of the states.
+        /// </summary>
+        protected static Glyph[] ByState<T>(T control, Func<T, Glyph> glyph, params Enum[] states) where T : Elegant.Ui.Control
+        {
+            Glyph[] glyphs = new Glyph[states.Length];
+            for (int i = 0; i < states.Length; i++)
+            {
+                control.State = Convert.ToInt32(states[i]);
+                glyphs[i] = glyph(control);
+            }
+
+            return glyphs;
+        }
+
+        /// <summary>
+        /// Gives the control focus, as the library's controls get it: shown on a form.
+        /// </summary>
+        protected static Form Focus(System.Windows.Forms.Control control)
+        {
+            Form form = new Form();
+            form.Controls.Add(control);
+            form.Show();
+            control.Focus();
+            return form;
+        }
+    }
+}
