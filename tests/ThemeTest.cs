@@ -91,8 +91,17 @@ namespace Office2013RedDarkGrey.Tests
             return (Bitmap)Resources.ResourceManager.GetObject(name, null);
         }
 
+        /// <summary>
+        /// The glyph is made from the theme's image of that name; a null name means it is <see cref="Glyph.Empty"/>.
+        /// </summary>
         protected static void AssertTexture(string expected, Glyph glyph)
         {
+            if (expected == null)
+            {
+                Assert.Same(Glyph.Empty, glyph);
+                return;
+            }
+
             Assert.Equal(Art(expected).GetPixel(24, 24), ColorOf(glyph));
         }
 
