@@ -231,62 +231,60 @@ namespace ThemeExample
                     Part(e, new Point(i * 30, 0), g => PaintButton(backstage.ButtonPaintManager, button, g, "B"));
                 }
             });
-            Add("backstage drop-down, toggle", Sized(new Control(), 150, 24), (control, e) =>
+            Add("backstage drop-down", Sized(new DropDown { State = (int)DropDownState.Pressed }, 60, 24), (control, e) =>
             {
-                DropDown dropDown = Sized(new DropDown { State = (int)DropDownState.Pressed }, 46, 24);
-                Part(e, Point.Empty, g =>
-                {
-                    PaintButton(backstage.DropDownPaintManager, dropDown, g, "Drop");
-                    Size arrow = backstage.DropDownPaintManager.GetArrowSize(dropDown);
-                    backstage.DropDownPaintManager.GetArrowGlyph(dropDown).Render(dropDown, g, new Rectangle(new Point(36, 10), arrow));
-                });
-                ToggleButton pressed = Sized(new ToggleButton { State = (int)ToggleButtonState.Pressed }, 46, 24);
-                ToggleButton hovered = Sized(new ToggleButton { State = (int)ToggleButtonState.PressedHovered, FlatStyle = FlatStyle.Flat }, 46, 24);
-                Part(e, new Point(50, 0), g => PaintButton(backstage.ToggleButtonPaintManager, pressed, g, "On"));
-                Part(e, new Point(100, 0), g => PaintButton(backstage.ToggleButtonPaintManager, hovered, g, "Flat"));
+                DropDown dropDown = (DropDown)control;
+                PaintButton(backstage.DropDownPaintManager, dropDown, e.Graphics, "Drop");
+                Size arrow = backstage.DropDownPaintManager.GetArrowSize(dropDown);
+                backstage.DropDownPaintManager.GetArrowGlyph(dropDown).Render(dropDown, e.Graphics, new Rectangle(new Point(50, 10), arrow));
+            });
+            Add("backstage toggle button", Sized(new Control(), 150, 24), (control, e) =>
+            {
+                ToggleButton pressed = Sized(new ToggleButton { State = (int)ToggleButtonState.Pressed }, 70, 24);
+                ToggleButton hovered = Sized(new ToggleButton { State = (int)ToggleButtonState.PressedHovered, FlatStyle = FlatStyle.Flat }, 70, 24);
+                Part(e, Point.Empty, g => PaintButton(backstage.ToggleButtonPaintManager, pressed, g, "Pressed"));
+                Part(e, new Point(75, 0), g => PaintButton(backstage.ToggleButtonPaintManager, hovered, g, "Flat"));
             });
             AddSplitButton("backstage split button", backstage.SplitButtonPaintManager, SplitButtonState.Hovered, SplitButtonChildButtonState.Hovered, false);
 
-            Add("backstage check box, radio", Sized(new Control(), 150, 36), (control, e) =>
-            {
-                ToggleButtonBase[] marks =
-                {
-                    new ToggleButtonBase { State = (int)CheckBoxState.Normal }, new ToggleButtonBase { State = (int)CheckBoxState.CheckedHovered },
-                    new ToggleButtonBase { State = (int)CheckBoxState.IndeterminateNormal },
-                    new ToggleButtonBase { State = (int)RadioButtonState.Normal }, new ToggleButtonBase { State = (int)RadioButtonState.CheckedNormal }
-                };
-                for (int i = 0; i < marks.Length; i++)
-                {
-                    IToggleButtonWithCheckMarkPaintManager paintManager = i < 3 ? (IToggleButtonWithCheckMarkPaintManager)backstage.CheckBoxPaintManager : backstage.RadioButtonPaintManager;
-                    Size size = paintManager.GetCheckMarkSize(marks[i]);
-                    Padding margin = paintManager.GetCheckMarkToContentMargin(marks[i]);
-                    paintManager.GetCheckMarkGlyph(marks[i]).Render(marks[i], e.Graphics, new Rectangle(new Point(i * 30, 0), size));
-                    Text(e, i.ToString(), paintManager.GetTextColor(marks[i]), new Rectangle(i * 30 + size.Width + margin.Right, 0, 16, size.Height));
-                }
-            });
+            AddCheckMarks("backstage check box", backstage.CheckBoxPaintManager, CheckBoxState.Normal, CheckBoxState.CheckedHovered, CheckBoxState.IndeterminateNormal, CheckBoxState.CheckedDisabled);
+            AddCheckMarks("backstage radio button", backstage.RadioButtonPaintManager, RadioButtonState.Normal, RadioButtonState.Hovered, RadioButtonState.CheckedNormal);
 
             BackstageView view = new BackstageView();
             Panel panel = Sized(new Panel(), 150, 36);
             view.Controls.Add(panel);
             view.SetPanelStyle(panel, BackstageViewPanelStyle.SemiTransparent);
-            Add("backstage panel (semi-transparent)", panel, (control, e) => backstage.PanelPaintManager.PaintBackground(panel, panel.ClientRectangle, e));
+            Add("backstage panel", panel, (control, e) => backstage.PanelPaintManager.PaintBackground(panel, panel.ClientRectangle, e));
 
-            Add("backstage label, separator", Sized(new Control(), 150, 40), (control, e) =>
+            Add("backstage label", Sized(new Control(), 150, 20), (control, e) =>
             {
                 Label label = Sized(new Label(), 70, 16);
                 Label disabled = Sized(new Label { Enabled = false }, 70, 16);
                 Text(e, "Label", backstage.LabelPaintManager.GetTextColor(label), label.ClientRectangle);
                 Text(e, "Disabled", backstage.LabelPaintManager.GetTextColor(disabled), new Rectangle(75, 0, 70, 16));
-                BackstageViewSeparator separator = Sized(new BackstageViewSeparator(), 150, 22);
+            });
+            Add("backstage separator", Sized(new BackstageViewSeparator(), 150, 22), (separator, e) =>
+            {
                 ISeparatorPaintManager paintManager = backstage.SeparatorPaintManager;
-                Part(e, new Point(0, 18), g =>
+                paintManager.PaintBackground(separator, separator.ClientRectangle, e);
+                NativeFont font;
+                paintManager.ModifyTextFont(separator, separator.Font, out font);
+                Text(e, "Separator", paintManager.GetTextColor(separator), separator.ClientRectangle, font.Font);
+            });
+        }
+
+        private static void AddCheckMarks(string name, IToggleButtonWithCheckMarkPaintManager paintManager, params Enum[] states)
+        {
+            Add(name, Sized(new Control(), 150, 30), (control, e) =>
+            {
+                for (int i = 0; i < states.Length; i++)
                 {
-                    PaintEventArgs separatorPaint = new PaintEventArgs(g, separator.ClientRectangle);
-                    paintManager.PaintBackground(separator, separator.ClientRectangle, separatorPaint);
-                    NativeFont font;
-                    paintManager.ModifyTextFont(separator, separator.Font, out font);
-                    Text(separatorPaint, "Separator", paintManager.GetTextColor(separator), separator.ClientRectangle, font.Font);
-                });
+                    ToggleButtonBase mark = new ToggleButtonBase { State = Convert.ToInt32(states[i]) };
+                    Size size = paintManager.GetCheckMarkSize(mark);
+                    Padding margin = paintManager.GetCheckMarkToContentMargin(mark);
+                    paintManager.GetCheckMarkGlyph(mark).Render(mark, e.Graphics, new Rectangle(new Point(i * 36, 0), size));
+                    Text(e, (i + 1).ToString(), paintManager.GetTextColor(mark), new Rectangle(i * 36 + size.Width + margin.Right, 0, 16, size.Height));
+                }
             });
         }
 
