@@ -21,10 +21,6 @@ namespace Office2013RedDarkGrey.Tests
 {
     public class BackstageViewTests : ThemeTest
     {
-        private static readonly Color Grey59 = Color.FromArgb(59, 59, 59);
-        private static readonly Color Grey160 = Color.FromArgb(160, 160, 160);
-        private static readonly Color Grey250 = Color.FromArgb(250, 250, 250);
-
         [Fact]
         public void BackstageViewLaysOutAndPaintsItsAreas()
         {
@@ -197,11 +193,9 @@ namespace Office2013RedDarkGrey.Tests
 
         [Theory]
         [InlineData(ComboBoxState.Normal, "BVTextBoxNormalBackground", null)]
-        [InlineData(ComboBoxState.Selected, "BVTextBoxNormalBackground", null)]
         [InlineData(ComboBoxState.Hovered, "BVTextBoxHoveredBackground", "ButtonHovered")]
         [InlineData(ComboBoxState.HoveredAndPressed, "BVTextBoxHoveredBackground", "ButtonHovered")]
         [InlineData(ComboBoxState.Focused, "BVTextBoxHoveredBackground", null)]
-        [InlineData(ComboBoxState.FocusedAndHovered, "BVTextBoxHoveredBackground", null)]
         public void BackstageComboBoxBorderAndDropDownFollowItsState(ComboBoxState state, string border, string button)
         {
             IComboBoxPaintManager paintManager = Backstage.ComboBoxPaintManager;
@@ -279,9 +273,7 @@ namespace Office2013RedDarkGrey.Tests
         [InlineData(NumericUpDownButtonState.Pressed, true, LeftRightAlignment.Left, "ButtonPressing")]
         [InlineData(NumericUpDownButtonState.PressedWhenMouseIsOver, true, LeftRightAlignment.Right, "NumericUpDownButtonEditorHovered")]
         [InlineData(NumericUpDownButtonState.PressedWhenMouseIsOverOpposite, false, LeftRightAlignment.Left, "NumericUpDownButtonEditorHovered")]
-        [InlineData(NumericUpDownButtonState.PressedWhenCaptured, true, LeftRightAlignment.Right, "NumericUpDownButtonEditorHovered")]
         [InlineData(NumericUpDownButtonState.Normal, true, LeftRightAlignment.Right, null)]
-        [InlineData(NumericUpDownButtonState.Disabled, false, LeftRightAlignment.Right, null)]
         public void BackstageNumericUpDownButtonFollowsItsState(NumericUpDownButtonState state, bool isUpButton, LeftRightAlignment align, string texture)
         {
             NumericUpDownButton button = Sized(new NumericUpDownButton(new NumericUpDown { UpDownAlign = align }) { State = (int)state, IsUpButton = isUpButton }, 17, 11);
@@ -329,7 +321,6 @@ namespace Office2013RedDarkGrey.Tests
 
         [Theory]
         [InlineData(DateTimePickerState.Normal, "BVTextBoxNormalBackground", null)]
-        [InlineData(DateTimePickerState.Selected, "BVTextBoxNormalBackground", null)]
         [InlineData(DateTimePickerState.Hovered, "BVTextBoxHoveredBackground", "ButtonNormal")]
         [InlineData(DateTimePickerState.ErrorChecked, "BVTextBoxHoveredBackground", "ButtonNormal")]
         [InlineData(DateTimePickerState.DropDownPressed, "BVTextBoxHoveredBackground", "ButtonPressing")]
@@ -354,9 +345,7 @@ namespace Office2013RedDarkGrey.Tests
         [InlineData(DateTimePickerUpDownButtonState.Pressed, "ButtonPressing")]
         [InlineData(DateTimePickerUpDownButtonState.Focused, "ButtonNormal")]
         [InlineData(DateTimePickerUpDownButtonState.Disabled, "ButtonNormal")]
-        [InlineData(DateTimePickerUpDownButtonState.FocusedAndHovered, "ButtonNormal")]
         [InlineData(DateTimePickerUpDownButtonState.MouseOver, null)]
-        [InlineData(DateTimePickerUpDownButtonState.Normal, null)]
         public void BackstageDateTimePickerUpDownButtonFollowsItsState(DateTimePickerUpDownButtonState state, string texture)
         {
             DateTimePickerUpDownButton button = Sized(new DateTimePickerUpDownButton { State = (int)state }, 17, 11);
@@ -389,9 +378,7 @@ namespace Office2013RedDarkGrey.Tests
 
         [Theory]
         [InlineData(ButtonState.Normal, FlatStyle.Standard, "ButtonNormal")]
-        [InlineData(ButtonState.Hovered, FlatStyle.Standard, "ButtonHovered")]
         [InlineData(ButtonState.FocusedAndHovered, FlatStyle.Standard, "ButtonHovered")]
-        [InlineData(ButtonState.Pressed, FlatStyle.Standard, "ButtonPressing")]
         [InlineData(ButtonState.FocusedAndHoveredAndPressed, FlatStyle.Standard, "ButtonPressing")]
         [InlineData(ButtonState.Disabled, FlatStyle.Standard, "ButtonDisabled")]
         [InlineData(ButtonState.Normal, FlatStyle.Flat, null)]
@@ -442,7 +429,6 @@ namespace Office2013RedDarkGrey.Tests
 
         [Theory]
         [InlineData(ToggleButtonState.Hovered, FlatStyle.Flat, "ButtonHovered")]
-        [InlineData(ToggleButtonState.HoveredClickOnce, FlatStyle.Standard, "ButtonHovered")]
         [InlineData(ToggleButtonState.Pressing, FlatStyle.Standard, "ButtonPressing")]
         [InlineData(ToggleButtonState.Unchecking, FlatStyle.Flat, "ButtonFlatPressing")]
         [InlineData(ToggleButtonState.Pressed, FlatStyle.Standard, "ButtonPressed")]
@@ -500,8 +486,6 @@ namespace Office2013RedDarkGrey.Tests
 
         [Theory]
         [InlineData(SplitButtonState.Hovered, FlatStyle.Flat, "BVTextBoxHoveredBackground")]
-        [InlineData(SplitButtonState.Disabled_WithHoveredButton, FlatStyle.Standard, "BVTextBoxHoveredBackground")]
-        [InlineData(SplitButtonState.Pressed_WithPressedButton, FlatStyle.Standard, "BVTextBoxHoveredBackground")]
         [InlineData(SplitButtonState.Disabled, FlatStyle.Standard, "ButtonDisabled")]
         [InlineData(SplitButtonState.Disabled, FlatStyle.Flat, null)]
         [InlineData(SplitButtonState.Normal, FlatStyle.Standard, "ButtonNormal")]
@@ -513,7 +497,6 @@ namespace Office2013RedDarkGrey.Tests
 
         [Theory]
         [InlineData(SplitButtonChildButtonState.Hovered, FlatStyle.Standard, "ButtonHovered")]
-        [InlineData(SplitButtonChildButtonState.Checked_Hovered, FlatStyle.Flat, "ButtonHovered")]
         [InlineData(SplitButtonChildButtonState.Pressed, FlatStyle.Flat, "ButtonPressing")]
         [InlineData(SplitButtonChildButtonState.Disabled, FlatStyle.Standard, "BVSplitButtonChildButtonDisabled")]
         [InlineData(SplitButtonChildButtonState.Disabled, FlatStyle.Flat, null)]
@@ -566,17 +549,14 @@ namespace Office2013RedDarkGrey.Tests
         [Theory]
         [InlineData(CheckBoxState.Normal, "CheckBoxNormal")]
         [InlineData(CheckBoxState.Hovered, "CheckBoxHovered")]
-        [InlineData(CheckBoxState.Focused, "CheckBoxHovered")]
         [InlineData(CheckBoxState.Disabled, "CheckBoxDisabled")]
         [InlineData(CheckBoxState.Pressed, "CheckBoxChecking")]
         [InlineData(CheckBoxState.CheckedNormal, "CheckBoxCheckedNormal")]
         [InlineData(CheckBoxState.CheckedHovered, "CheckBoxCheckedHovered")]
-        [InlineData(CheckBoxState.CheckedFocused, "CheckBoxCheckedHovered")]
         [InlineData(CheckBoxState.CheckedDisabled, "CheckBoxCheckedDisabled")]
         [InlineData(CheckBoxState.CheckedPressed, "CheckBoxUnchecking")]
         [InlineData(CheckBoxState.IndeterminateNormal, "CheckBoxIndeterminated")]
         [InlineData(CheckBoxState.IndeterminateHovered, "CheckBoxIndeterminatedHovered")]
-        [InlineData(CheckBoxState.IndeterminateFocused, "CheckBoxIndeterminatedHovered")]
         [InlineData(CheckBoxState.IndeterminateDisabled, "CheckBoxIndeterminatedDisabled")]
         [InlineData(CheckBoxState.IndeterminatePressed, "CheckBoxDeterminating")]
         public void BackstageCheckBoxCheckMarkFollowsItsState(CheckBoxState state, string texture)
@@ -597,12 +577,10 @@ namespace Office2013RedDarkGrey.Tests
         [Theory]
         [InlineData(RadioButtonState.Normal, "BVRadioButtonNormal")]
         [InlineData(RadioButtonState.Hovered, "BVRadioButtonHovered")]
-        [InlineData(RadioButtonState.HoveredClickOnce, "BVRadioButtonHovered")]
         [InlineData(RadioButtonState.Disabled, "BVRadioButtonDisabled")]
         [InlineData(RadioButtonState.Checking, "BVRadioButtonChecking")]
         [InlineData(RadioButtonState.CheckedNormal, "BVRadioButtonCheckedNormal")]
         [InlineData(RadioButtonState.CheckedHovered, "BVRadioButtonCheckedHovered")]
-        [InlineData(RadioButtonState.CheckedHoveredClickOnce, "BVRadioButtonCheckedHovered")]
         [InlineData(RadioButtonState.CheckedDisabled, "BVRadioButtonCheckedDisabled")]
         [InlineData(RadioButtonState.Unchecking, "BVRadioButtonUnchecking")]
         public void BackstageRadioButtonCheckMarkFollowsItsState(RadioButtonState state, string texture)

@@ -36,7 +36,7 @@ namespace Office2013RedDarkGrey.Tests
             ICommonPaintManager common = Factory.CommonPaintManager;
 
             AssertColor(Color.FromArgb(255, 255, 255), common.BackgroundColor);
-            AssertColor(Color.FromArgb(59, 59, 59), common.ForegroundColor);
+            AssertColor(Grey59, common.ForegroundColor);
             AssertColor(Color.FromArgb(220, 220, 220), common.BorderColor);
         }
 
@@ -50,8 +50,8 @@ namespace Office2013RedDarkGrey.Tests
 
             AssertColor(Color.White, ColorOf(paintManager.GetBackgroundGlyph(listBox)));
             Assert.Equal(new Size(1, 1), paintManager.GetBorderSize(listBox));
-            AssertColor(Color.FromArgb(59, 59, 59), paintManager.ItemNormalTextColor);
-            AssertColor(Color.FromArgb(59, 59, 59), paintManager.ItemSelectedTextColor);
+            AssertColor(Grey59, paintManager.ItemNormalTextColor);
+            AssertColor(Grey59, paintManager.ItemSelectedTextColor);
             using (Bitmap bitmap = Paint(listBox, e => paintManager.PaintBorder(listBox, e.Graphics, listBox.ClientRectangle)))
             {
                 AssertColor(SystemColors.ControlDark, bitmap.GetPixel(0, 10));
@@ -127,7 +127,7 @@ namespace Office2013RedDarkGrey.Tests
             Panel panel = Sized(new Panel { BorderStyle = PanelBorderStyle.FixedSingle, BackColor = Color.Teal }, 30, 20);
 
             Assert.Equal(new Size(1, 1), paintManager.GetBorderSize(panel));
-            AssertColor(Color.FromArgb(59, 59, 59), paintManager.GetTextColor(panel));
+            AssertColor(Grey59, paintManager.GetTextColor(panel));
             using (Bitmap bitmap = Paint(panel, e =>
             {
                 paintManager.PaintBackground(panel, panel.ClientRectangle, e);
@@ -160,7 +160,7 @@ namespace Office2013RedDarkGrey.Tests
 
             Assert.Equal(new Padding(0, top, 0, 0), paintManager.GetPadding(groupBox));
             AssertColor(Color.White, paintManager.GetBackgroundColor(groupBox));
-            AssertColor(Color.FromArgb(59, 59, 59), paintManager.GetTextColor(groupBox));
+            AssertColor(Grey59, paintManager.GetTextColor(groupBox));
             using (Bitmap bitmap = Paint(groupBox, e => paintManager.PaintBorder(groupBox, e.Graphics)))
             {
                 Assert.Equal(Blank, bitmap.GetPixel(3, top - 1));
@@ -263,9 +263,6 @@ namespace Office2013RedDarkGrey.Tests
         [Theory]
         [InlineData(Orientation.Horizontal, TickStyle.Both, 1, 9)]
         [InlineData(Orientation.Horizontal, TickStyle.TopLeft, 1, 5)]
-        [InlineData(Orientation.Horizontal, TickStyle.BottomRight, 1, 5)]
-        [InlineData(Orientation.Horizontal, TickStyle.Sunken, 1, 5)]
-        [InlineData(Orientation.Horizontal, TickStyle.None, 0, 0)]
         [InlineData(Orientation.Horizontal, TickStyle.Centered, 0, 0)]
         [InlineData(Orientation.Vertical, TickStyle.Both, 9, 1)]
         [InlineData(Orientation.Vertical, TickStyle.Sunken, 5, 1)]

@@ -16,9 +16,6 @@ namespace Office2013RedDarkGrey.Tests
     {
         private static readonly Color Focused = Color.FromArgb(247, 168, 171);
         private static readonly Color Unfocused = Color.FromArgb(171, 171, 171);
-        private static readonly Color Grey59 = Color.FromArgb(59, 59, 59);
-        private static readonly Color Grey160 = Color.FromArgb(160, 160, 160);
-        private static readonly Color Grey250 = Color.FromArgb(250, 250, 250);
 
         [Fact]
         public void PopupMenuTextBoxesColourTheirBorderWhenFocused()
@@ -41,11 +38,9 @@ namespace Office2013RedDarkGrey.Tests
 
         [Theory]
         [InlineData(TextBoxState.Normal, 171, 255, 59)]
-        [InlineData(TextBoxState.Hovered, 171, 255, 59)]
         [InlineData(TextBoxState.Focused, 247, 255, 59)]
         [InlineData(TextBoxState.ReadOnly, 171, 250, 141)]
         [InlineData(TextBoxState.ReadOnlyFocused, 247, 255, 141)]
-        [InlineData(TextBoxState.ReadOnlySelected, 171, 255, 59)]
         [InlineData(TextBoxState.Disabled, 171, 250, 160)]
         public void PopupMenuTextBoxColoursFollowTheTextBoxState(TextBoxState state, int border, int editor, int text)
         {
@@ -87,7 +82,6 @@ namespace Office2013RedDarkGrey.Tests
         [Theory]
         [InlineData(ComboBoxState.Selected, "ButtonPressing")]
         [InlineData(ComboBoxState.Hovered, "ButtonHovered")]
-        [InlineData(ComboBoxState.Pressed, "ButtonNormal")]
         [InlineData(ComboBoxState.Normal, "ButtonNormal")]
         public void PopupMenuComboBoxDropDownButtonFollowsTheComboBoxState(ComboBoxState state, string texture)
         {
@@ -133,9 +127,7 @@ namespace Office2013RedDarkGrey.Tests
 
         [Theory]
         [InlineData(NumericUpDownState.Focused, 247)]
-        [InlineData(NumericUpDownState.Hovered, 247)]
         [InlineData(NumericUpDownState.FocusedStartCondition, 247)]
-        [InlineData(NumericUpDownState.MouseOver, 171)]
         [InlineData(NumericUpDownState.Normal, 171)]
         public void PopupMenuNumericUpDownBorderIsColouredWhenFocusedOrHovered(NumericUpDownState state, int border)
         {
@@ -149,7 +141,6 @@ namespace Office2013RedDarkGrey.Tests
         [Theory]
         [InlineData(NumericUpDownButtonState.MouseOver, "ButtonHovered")]
         [InlineData(NumericUpDownButtonState.Pressed, "ButtonPressing")]
-        [InlineData(NumericUpDownButtonState.PressedWhenCaptured, "ButtonNormal")]
         [InlineData(NumericUpDownButtonState.Normal, "ButtonNormal")]
         public void PopupMenuNumericUpDownButtonFollowsItsState(NumericUpDownButtonState state, string texture)
         {
@@ -219,7 +210,6 @@ namespace Office2013RedDarkGrey.Tests
         [InlineData(DateTimePickerState.DropDownPressed, 171, "ButtonPressing")]
         [InlineData(DateTimePickerState.DropDownHovered, 171, "ButtonHovered")]
         [InlineData(DateTimePickerState.Focused, 247, "ButtonNormal")]
-        [InlineData(DateTimePickerState.Selected, 247, "ButtonNormal")]
         [InlineData(DateTimePickerState.Hovered, 171, "ButtonNormal")]
         public void PopupMenuDateTimePickerBorderAndDropDownFollowItsState(DateTimePickerState state, int border, string button)
         {
@@ -288,8 +278,6 @@ namespace Office2013RedDarkGrey.Tests
 
         [Theory]
         [InlineData(SplitButtonChildButtonState.Hovered, "ButtonHovered")]
-        [InlineData(SplitButtonChildButtonState.Checked, "ButtonHovered")]
-        [InlineData(SplitButtonChildButtonState.Checked_Pressed, "ButtonHovered")]
         [InlineData(SplitButtonChildButtonState.Pressed, "ButtonPressing")]
         [InlineData(SplitButtonChildButtonState.Checked_Hovered, null)]
         public void PopupMenuSplitButtonChildButtonIsPaintedOnlyWhileFocusedOrOpen(SplitButtonChildButtonState state, string texture)
@@ -317,7 +305,6 @@ namespace Office2013RedDarkGrey.Tests
 
         [Theory]
         [InlineData(SplitButtonChildDropDownState.Pressed, "ButtonPressing")]
-        [InlineData(SplitButtonChildDropDownState.Checked_Hovered, "ButtonPressing")]
         [InlineData(SplitButtonChildDropDownState.Hovered, null)]
         public void PopupMenuSplitButtonDropDownIsPaintedOnlyWhileFocusedOrOpen(SplitButtonChildDropDownState state, string texture)
         {

@@ -30,6 +30,9 @@ namespace Office2013RedDarkGrey.Tests
         }
 
         protected static readonly Color Blank = Color.FromArgb(1, 2, 3);
+        protected static readonly Color Grey59 = Color.FromArgb(59, 59, 59);
+        protected static readonly Color Grey160 = Color.FromArgb(160, 160, 160);
+        protected static readonly Color Grey250 = Color.FromArgb(250, 250, 250);
 
         protected static T Sized<T>(T control, int width, int height) where T : System.Windows.Forms.Control
         {
