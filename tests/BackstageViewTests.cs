@@ -49,7 +49,7 @@ namespace Office2013RedDarkGrey.Tests
             AssertColor(Color.FromArgb(167, 167, 167), Backstage.GetBackstageViewTabTextColor(view, new Control { Enabled = false }));
             using (Bitmap bitmap = Paint(view, e => Backstage.PaintBackground(view, e)))
             {
-                Assert.Equal(Art("BVBackground").GetPixel(0, 0), bitmap.GetPixel(58, 38));
+                Assert.Equal(Art("BVBackground"), bitmap.GetPixel(58, 38));
             }
         }
 
@@ -172,11 +172,11 @@ namespace Office2013RedDarkGrey.Tests
             AssertColor(Grey59, paintManager.GetTextColor(comboBox));
             using (Bitmap bitmap = Paint(dropDown, e => paintManager.PaintDropDownButton(dropDown, e)))
             {
-                Assert.Equal(Art("ButtonPressing").GetPixel(0, 0), bitmap.GetPixel(1, 1));
-                Assert.Equal(Art("DropDownArrowNormal").GetPixel(0, 0), bitmap.GetPixel(6, 8));
-                Assert.Equal(Art("DropDownArrowNormal").GetPixel(0, 0), bitmap.GetPixel(10, 11));
-                Assert.Equal(Art("ButtonPressing").GetPixel(0, 0), bitmap.GetPixel(11, 8));
-                Assert.Equal(Art("ButtonPressing").GetPixel(0, 0), bitmap.GetPixel(6, 12));
+                Assert.Equal(Art("ButtonPressing"), bitmap.GetPixel(1, 1));
+                Assert.Equal(Art("DropDownArrowNormal"), bitmap.GetPixel(6, 8));
+                Assert.Equal(Art("DropDownArrowNormal"), bitmap.GetPixel(10, 11));
+                Assert.Equal(Art("ButtonPressing"), bitmap.GetPixel(11, 8));
+                Assert.Equal(Art("ButtonPressing"), bitmap.GetPixel(6, 12));
             }
 
             comboBox.State = (int)ComboBoxState.Disabled;
@@ -187,7 +187,7 @@ namespace Office2013RedDarkGrey.Tests
             using (Bitmap bitmap = Paint(dropDown, e => paintManager.PaintDropDownButton(dropDown, e)))
             {
                 Assert.Equal(Blank, bitmap.GetPixel(1, 1));
-                Assert.Equal(Art("DropDownArrowDisabled").GetPixel(0, 0), bitmap.GetPixel(8, 10));
+                Assert.Equal(Art("DropDownArrowDisabled"), bitmap.GetPixel(8, 10));
             }
         }
 
@@ -208,7 +208,7 @@ namespace Office2013RedDarkGrey.Tests
             Assert.Same(paintManager.GetBorderGlyph(new ComboBox { State = (int)sameTexture }), paintManager.GetBorderGlyph(comboBox));
             using (Bitmap bitmap = Paint(dropDown, e => paintManager.PaintDropDownButton(dropDown, e)))
             {
-                Assert.Equal(button == null ? Blank : Art(button).GetPixel(0, 0), bitmap.GetPixel(1, 1));
+                Assert.Equal(Art(button), bitmap.GetPixel(1, 1));
             }
         }
 
@@ -253,16 +253,16 @@ namespace Office2013RedDarkGrey.Tests
             NumericUpDownButton up = Sized(new NumericUpDownButton(numericUpDown) { IsUpButton = true, State = (int)NumericUpDownButtonState.Pressed }, 17, 11);
             using (Bitmap bitmap = Paint(up, e => paintManager.PaintUpDownButton(up, e)))
             {
-                Assert.Equal(Art("ButtonPressing").GetPixel(0, 0), bitmap.GetPixel(1, 1));
-                Assert.Equal(Art("UpArrowNormal").GetPixel(0, 0), bitmap.GetPixel(6, 3));
-                Assert.Equal(Art("ButtonPressing").GetPixel(0, 0), bitmap.GetPixel(6, 2));
+                Assert.Equal(Art("ButtonPressing"), bitmap.GetPixel(1, 1));
+                Assert.Equal(Art("UpArrowNormal"), bitmap.GetPixel(6, 3));
+                Assert.Equal(Art("ButtonPressing"), bitmap.GetPixel(6, 2));
             }
 
             NumericUpDownButton down = Sized(new NumericUpDownButton(numericUpDown) { Enabled = false }, 17, 11);
             using (Bitmap bitmap = Paint(down, e => paintManager.PaintUpDownButton(down, e)))
             {
                 Assert.Equal(Blank, bitmap.GetPixel(1, 1));
-                Assert.Equal(Art("DropDownArrowDisabled").GetPixel(0, 0), bitmap.GetPixel(8, 5));
+                Assert.Equal(Art("DropDownArrowDisabled"), bitmap.GetPixel(8, 5));
             }
         }
 
@@ -280,7 +280,7 @@ namespace Office2013RedDarkGrey.Tests
 
             using (Bitmap bitmap = Paint(button, e => Backstage.NumericUpDownPaintManager.PaintUpDownButton(button, e)))
             {
-                Assert.Equal(texture == null ? Blank : Art(texture).GetPixel(0, 0), bitmap.GetPixel(1, 1));
+                Assert.Equal(Art(texture), bitmap.GetPixel(1, 1));
             }
         }
 
@@ -301,15 +301,15 @@ namespace Office2013RedDarkGrey.Tests
             AssertColor(Color.FromArgb(136, 195, 255), paintManager.GetSelectedFieldBackgroundColor(picker));
             using (Bitmap bitmap = Paint(dropDown, e => paintManager.PaintDropDownButton(dropDown, e)))
             {
-                Assert.Equal(Art("ButtonHovered").GetPixel(0, 0), bitmap.GetPixel(1, 1));
-                Assert.Equal(Art("DropDownArrowNormal").GetPixel(0, 0), bitmap.GetPixel(8, 10));
+                Assert.Equal(Art("ButtonHovered"), bitmap.GetPixel(1, 1));
+                Assert.Equal(Art("DropDownArrowNormal"), bitmap.GetPixel(8, 10));
             }
 
             DateTimePickerUpDownButton up = Sized(new DateTimePickerUpDownButton { IsUpButton = true, State = (int)DateTimePickerUpDownButtonState.Hovered }, 17, 11);
             using (Bitmap bitmap = Paint(up, e => paintManager.PaintUpDownButton(up, e)))
             {
-                Assert.Equal(Art("ButtonHovered").GetPixel(0, 0), bitmap.GetPixel(1, 1));
-                Assert.Equal(Art("UpArrowNormal").GetPixel(0, 0), bitmap.GetPixel(8, 5));
+                Assert.Equal(Art("ButtonHovered"), bitmap.GetPixel(1, 1));
+                Assert.Equal(Art("UpArrowNormal"), bitmap.GetPixel(8, 5));
             }
 
             picker.State = (int)DateTimePickerState.Disabled;
@@ -336,7 +336,7 @@ namespace Office2013RedDarkGrey.Tests
             AssertTexture(border, paintManager.GetBorderGlyph(picker));
             using (Bitmap bitmap = Paint(dropDown, e => paintManager.PaintDropDownButton(dropDown, e)))
             {
-                Assert.Equal(button == null ? Blank : Art(button).GetPixel(0, 0), bitmap.GetPixel(1, 1));
+                Assert.Equal(Art(button), bitmap.GetPixel(1, 1));
             }
         }
 
@@ -352,8 +352,8 @@ namespace Office2013RedDarkGrey.Tests
 
             using (Bitmap bitmap = Paint(button, e => Backstage.DateTimePickerPaintManager.PaintUpDownButton(button, e)))
             {
-                Assert.Equal(texture == null ? Blank : Art(texture).GetPixel(0, 0), bitmap.GetPixel(1, 1));
-                Assert.Equal(Art("DropDownArrowNormal").GetPixel(0, 0), bitmap.GetPixel(8, 5));
+                Assert.Equal(Art(texture), bitmap.GetPixel(1, 1));
+                Assert.Equal(Art("DropDownArrowNormal"), bitmap.GetPixel(8, 5));
             }
         }
 
@@ -369,7 +369,7 @@ namespace Office2013RedDarkGrey.Tests
             AssertColor(Color.FromArgb(38, 38, 38), paintManager.GetTextColor(button));
             using (Bitmap bitmap = Paint(button, e => paintManager.PaintBackground(button, button.ClientRectangle, e)))
             {
-                Assert.Equal(Art("ButtonPressing").GetPixel(0, 0), bitmap.GetPixel(15, 10));
+                Assert.Equal(Art("ButtonPressing"), bitmap.GetPixel(15, 10));
             }
 
             button.Enabled = false;
@@ -406,8 +406,8 @@ namespace Office2013RedDarkGrey.Tests
             Glyph arrow = paintManager.GetArrowGlyph(dropDown);
             using (Bitmap bitmap = Paint(Sized(new Control(), 20, 20), e => arrow.Render(dropDown, e.Graphics, new Rectangle(0, 0, 20, 20))))
             {
-                Assert.Equal(Art("DropDownArrowNormal").GetPixel(0, 0), bitmap.GetPixel(1, 1));
-                Assert.Equal(Art("DropDownArrowNormal").GetPixel(0, 0), bitmap.GetPixel(18, 18));
+                Assert.Equal(Art("DropDownArrowNormal"), bitmap.GetPixel(1, 1));
+                Assert.Equal(Art("DropDownArrowNormal"), bitmap.GetPixel(18, 18));
             }
 
             dropDown.Enabled = false;
@@ -464,23 +464,23 @@ namespace Office2013RedDarkGrey.Tests
             AssertTexture("BVTextBoxHoveredBackground", paintManager.GetBackgroundGlyph(splitButton));
             using (Bitmap bitmap = Paint(dropDown, e => paintManager.PaintDropDownBackground(dropDown, dropDown.ClientRectangle, e)))
             {
-                Assert.Equal(Art("ButtonPressing").GetPixel(0, 0), bitmap.GetPixel(1, 1));
-                Assert.Equal(Art("DropDownArrowNormal").GetPixel(0, 0), bitmap.GetPixel(3, 10));
-                Assert.Equal(Art("DropDownArrowNormal").GetPixel(0, 0), bitmap.GetPixel(7, 13));
-                Assert.Equal(Art("ButtonPressing").GetPixel(0, 0), bitmap.GetPixel(8, 10));
+                Assert.Equal(Art("ButtonPressing"), bitmap.GetPixel(1, 1));
+                Assert.Equal(Art("DropDownArrowNormal"), bitmap.GetPixel(3, 10));
+                Assert.Equal(Art("DropDownArrowNormal"), bitmap.GetPixel(7, 13));
+                Assert.Equal(Art("ButtonPressing"), bitmap.GetPixel(8, 10));
             }
 
             SplitButtonChildButton button = Sized(new SplitButtonChildButton(splitButton) { State = (int)SplitButtonChildButtonState.Pressed }, 30, 24);
             using (Bitmap bitmap = Paint(button, e => paintManager.PaintButtonBackground(button, button.ClientRectangle, e)))
             {
-                Assert.Equal(Art("ButtonPressing").GetPixel(0, 0), bitmap.GetPixel(15, 12));
+                Assert.Equal(Art("ButtonPressing"), bitmap.GetPixel(15, 12));
             }
 
             dropDown.Enabled = splitButton.Enabled = false;
             AssertColor(Grey160, paintManager.GetTextColor(splitButton));
             using (Bitmap bitmap = Paint(dropDown, e => paintManager.PaintDropDownBackground(dropDown, dropDown.ClientRectangle, e)))
             {
-                Assert.Equal(Art("DropDownArrowDisabled").GetPixel(0, 0), bitmap.GetPixel(5, 12));
+                Assert.Equal(Art("DropDownArrowDisabled"), bitmap.GetPixel(5, 12));
             }
         }
 
@@ -509,7 +509,7 @@ namespace Office2013RedDarkGrey.Tests
 
             using (Bitmap bitmap = Paint(button, e => Backstage.SplitButtonPaintManager.PaintButtonBackground(button, button.ClientRectangle, e)))
             {
-                Assert.Equal(texture == null ? Blank : Art(texture).GetPixel(0, 0), bitmap.GetPixel(15, 12));
+                Assert.Equal(Art(texture), bitmap.GetPixel(15, 12));
             }
         }
 
@@ -524,7 +524,7 @@ namespace Office2013RedDarkGrey.Tests
 
             using (Bitmap bitmap = Paint(dropDown, e => Backstage.SplitButtonPaintManager.PaintDropDownBackground(dropDown, dropDown.ClientRectangle, e)))
             {
-                Assert.Equal(texture == null ? Blank : Art(texture).GetPixel(0, 0), bitmap.GetPixel(1, 1));
+                Assert.Equal(Art(texture), bitmap.GetPixel(1, 1));
             }
         }
 
@@ -541,8 +541,8 @@ namespace Office2013RedDarkGrey.Tests
             Glyph checkMark = paintManager.GetCheckMarkGlyph(checkBox);
             using (Bitmap bitmap = Paint(Sized(new Control(), 13, 13), e => checkMark.Render(checkBox, e.Graphics, new Rectangle(0, 0, 13, 13))))
             {
-                Assert.Equal(Art("CheckBoxCheckedNormal").GetPixel(0, 0), bitmap.GetPixel(0, 0));
-                Assert.Equal(Art("CheckBoxCheckedNormal").GetPixel(0, 0), bitmap.GetPixel(12, 12));
+                Assert.Equal(Art("CheckBoxCheckedNormal"), bitmap.GetPixel(0, 0));
+                Assert.Equal(Art("CheckBoxCheckedNormal"), bitmap.GetPixel(12, 12));
             }
         }
 

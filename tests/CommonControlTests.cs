@@ -164,9 +164,9 @@ namespace Office2013RedDarkGrey.Tests
             using (Bitmap bitmap = Paint(groupBox, e => paintManager.PaintBorder(groupBox, e.Graphics)))
             {
                 Assert.Equal(Blank, bitmap.GetPixel(3, top - 1));
-                Assert.Equal(Art("GroupBoxBorderLeft").GetPixel(0, 0), bitmap.GetPixel(3, 40));
-                Assert.Equal(Art("GroupBoxBorderCenter").GetPixel(0, 0), bitmap.GetPixel(7 + textSize.Width / 2, 40));
-                Assert.Equal(Art("GroupBoxBorderRight").GetPixel(0, 0), bitmap.GetPixel(195, 40));
+                Assert.Equal(Art("GroupBoxBorderLeft"), bitmap.GetPixel(3, 40));
+                Assert.Equal(Art("GroupBoxBorderCenter"), bitmap.GetPixel(7 + textSize.Width / 2, 40));
+                Assert.Equal(Art("GroupBoxBorderRight"), bitmap.GetPixel(195, 40));
             }
 
             using (Bitmap bitmap = Paint(groupBox, e => paintManager.PaintText(groupBox, e.Graphics)))
@@ -211,7 +211,7 @@ namespace Office2013RedDarkGrey.Tests
             AssertTexture("SliderHorizontalThumbNormal", paintManager.GetThumbGlyph(thumb));
             using (Bitmap bitmap = Paint(track, e => paintManager.PaintTrack(track, e)))
             {
-                Assert.Equal(Art("SliderHorizontalTrack").GetPixel(0, 0), bitmap.GetPixel(20, 4));
+                Assert.Equal(Art("SliderHorizontalTrack"), bitmap.GetPixel(20, 4));
                 Assert.Equal(Blank, bitmap.GetPixel(20, 3));
                 Assert.Equal(Blank, bitmap.GetPixel(20, 5));
             }
@@ -222,7 +222,7 @@ namespace Office2013RedDarkGrey.Tests
             track.Size = new Size(9, 40);
             using (Bitmap bitmap = Paint(track, e => paintManager.PaintTrack(track, e)))
             {
-                Assert.Equal(Art("SliderVerticalTrack").GetPixel(0, 0), bitmap.GetPixel(4, 20));
+                Assert.Equal(Art("SliderVerticalTrack"), bitmap.GetPixel(4, 20));
                 Assert.Equal(Blank, bitmap.GetPixel(3, 20));
             }
         }

@@ -68,8 +68,8 @@ namespace Office2013RedDarkGrey.Tests
             AssertColor(Grey59, paintManager.GetTextColor(comboBox));
             using (Bitmap bitmap = Paint(dropDown, e => paintManager.PaintDropDownButton(dropDown, e)))
             {
-                Assert.Equal(Art("ButtonPressing").GetPixel(0, 0), bitmap.GetPixel(1, 1));
-                Assert.Equal(Art("DropDownArrowNormal").GetPixel(0, 0), bitmap.GetPixel(8, 10));
+                Assert.Equal(Art("ButtonPressing"), bitmap.GetPixel(1, 1));
+                Assert.Equal(Art("DropDownArrowNormal"), bitmap.GetPixel(8, 10));
             }
 
             AssertDrawsSelectionAndImageBox(paintManager.DrawSelection, paintManager.DrawImageBox);
@@ -91,7 +91,7 @@ namespace Office2013RedDarkGrey.Tests
 
             using (Bitmap bitmap = Paint(dropDown, e => Factory.PopupMenuComboBoxPaintManager.PaintDropDownButton(dropDown, e)))
             {
-                Assert.Equal(Art(texture).GetPixel(0, 0), bitmap.GetPixel(1, 1));
+                Assert.Equal(Art(texture), bitmap.GetPixel(1, 1));
             }
 
             DropDown alone = Sized(new DropDown(), 17, 20);
@@ -114,8 +114,8 @@ namespace Office2013RedDarkGrey.Tests
             AssertColor(Grey59, paintManager.GetTextColor(numericUpDown));
             using (Bitmap bitmap = Paint(up, e => paintManager.PaintUpDownButton(up, e)))
             {
-                Assert.Equal(Art("ButtonHovered").GetPixel(0, 0), bitmap.GetPixel(1, 1));
-                Assert.Equal(Art("UpArrowNormal").GetPixel(0, 0), bitmap.GetPixel(8, 5));
+                Assert.Equal(Art("ButtonHovered"), bitmap.GetPixel(1, 1));
+                Assert.Equal(Art("UpArrowNormal"), bitmap.GetPixel(8, 5));
             }
 
             AssertDrawsSelectionAndImageBox(paintManager.DrawSelection, paintManager.DrawImageBox);
@@ -148,8 +148,8 @@ namespace Office2013RedDarkGrey.Tests
 
             using (Bitmap bitmap = Paint(button, e => Factory.PopupMenuNumericUpDownPaintManager.PaintUpDownButton(button, e)))
             {
-                Assert.Equal(Art(texture).GetPixel(0, 0), bitmap.GetPixel(1, 1));
-                Assert.Equal(Art("DropDownArrowNormal").GetPixel(0, 0), bitmap.GetPixel(8, 5));
+                Assert.Equal(Art(texture), bitmap.GetPixel(1, 1));
+                Assert.Equal(Art("DropDownArrowNormal"), bitmap.GetPixel(8, 5));
             }
         }
 
@@ -163,13 +163,13 @@ namespace Office2013RedDarkGrey.Tests
 
             using (Bitmap bitmap = Paint(larger, e => Factory.PopupMenuNumericUpDownPaintManager.PaintUpDownButton(disabled, e)))
             {
-                Assert.Equal(Art("ButtonDisabled").GetPixel(0, 0), bitmap.GetPixel(1, 1));
+                Assert.Equal(Art("ButtonDisabled"), bitmap.GetPixel(1, 1));
                 Assert.Equal(Blank, bitmap.GetPixel(2, 2));
             }
 
             using (Bitmap bitmap = Paint(larger, e => Factory.PopupMenuNumericUpDownPaintManager.PaintUpDownButton(normal, e)))
             {
-                Assert.Equal(Art("ButtonNormal").GetPixel(0, 0), bitmap.GetPixel(2, 2));
+                Assert.Equal(Art("ButtonNormal"), bitmap.GetPixel(2, 2));
             }
         }
 
@@ -189,14 +189,14 @@ namespace Office2013RedDarkGrey.Tests
             AssertColor(Grey59, paintManager.GetFieldTextColor(picker));
             using (Bitmap bitmap = Paint(dropDown, e => paintManager.PaintDropDownButton(dropDown, e)))
             {
-                Assert.Equal(Art("ButtonNormal").GetPixel(0, 0), bitmap.GetPixel(1, 1));
-                Assert.Equal(Art("DropDownArrowNormal").GetPixel(0, 0), bitmap.GetPixel(8, 10));
+                Assert.Equal(Art("ButtonNormal"), bitmap.GetPixel(1, 1));
+                Assert.Equal(Art("DropDownArrowNormal"), bitmap.GetPixel(8, 10));
             }
 
             using (Bitmap bitmap = Paint(down, e => paintManager.PaintUpDownButton(down, e)))
             {
-                Assert.Equal(Art("ButtonPressing").GetPixel(0, 0), bitmap.GetPixel(1, 1));
-                Assert.Equal(Art("DropDownArrowNormal").GetPixel(0, 0), bitmap.GetPixel(8, 5));
+                Assert.Equal(Art("ButtonPressing"), bitmap.GetPixel(1, 1));
+                Assert.Equal(Art("DropDownArrowNormal"), bitmap.GetPixel(8, 5));
             }
 
             AssertDrawsSelectionAndImageBox(paintManager.DrawSelection, paintManager.DrawImageBox);
@@ -221,7 +221,7 @@ namespace Office2013RedDarkGrey.Tests
             AssertColor(border == 247 ? Focused : Unfocused, ColorOf(paintManager.GetBorderGlyph(picker)));
             using (Bitmap bitmap = Paint(dropDown, e => paintManager.PaintDropDownButton(dropDown, e)))
             {
-                Assert.Equal(Art(button).GetPixel(0, 0), bitmap.GetPixel(1, 1));
+                Assert.Equal(Art(button), bitmap.GetPixel(1, 1));
             }
         }
 
@@ -234,14 +234,14 @@ namespace Office2013RedDarkGrey.Tests
 
             using (Bitmap bitmap = Paint(button, e => Factory.PopupMenuDateTimePickerPaintManager.PaintUpDownButton(button, e)))
             {
-                Assert.Equal(Art(texture).GetPixel(0, 0), bitmap.GetPixel(1, 1));
-                Assert.Equal(Art(arrow).GetPixel(0, 0), bitmap.GetPixel(8, 5));
+                Assert.Equal(Art(texture), bitmap.GetPixel(1, 1));
+                Assert.Equal(Art(arrow), bitmap.GetPixel(8, 5));
             }
 
             button.Enabled = false;
             using (Bitmap bitmap = Paint(button, e => Factory.PopupMenuDateTimePickerPaintManager.PaintUpDownButton(button, e)))
             {
-                Assert.Equal(Art(isUpButton ? "UpArrowDisabled" : "DropDownArrowDisabled").GetPixel(0, 0), bitmap.GetPixel(8, 5));
+                Assert.Equal(Art(isUpButton ? "UpArrowDisabled" : "DropDownArrowDisabled"), bitmap.GetPixel(8, 5));
             }
         }
 
@@ -260,11 +260,11 @@ namespace Office2013RedDarkGrey.Tests
             AssertColor(Grey59, paintManager.GetDescriptionTextColor(splitButton));
             using (Bitmap bitmap = Paint(dropDown, e => paintManager.PaintDropDownBackground(dropDown, dropDown.ClientRectangle, e)))
             {
-                Assert.Equal(Art("ButtonPressing").GetPixel(0, 0), bitmap.GetPixel(1, 1));
-                Assert.Equal(Art("PopupMenuDropDownArrow").GetPixel(0, 0), bitmap.GetPixel(9, 8));
-                Assert.Equal(Art("PopupMenuDropDownArrow").GetPixel(0, 0), bitmap.GetPixel(12, 14));
-                Assert.Equal(Art("ButtonPressing").GetPixel(0, 0), bitmap.GetPixel(13, 8));
-                Assert.Equal(Art("ButtonPressing").GetPixel(0, 0), bitmap.GetPixel(9, 15));
+                Assert.Equal(Art("ButtonPressing"), bitmap.GetPixel(1, 1));
+                Assert.Equal(Art("PopupMenuDropDownArrow"), bitmap.GetPixel(9, 8));
+                Assert.Equal(Art("PopupMenuDropDownArrow"), bitmap.GetPixel(12, 14));
+                Assert.Equal(Art("ButtonPressing"), bitmap.GetPixel(13, 8));
+                Assert.Equal(Art("ButtonPressing"), bitmap.GetPixel(9, 15));
             }
 
             AssertDrawsSelectionAndImageBox(paintManager.DrawSelection, paintManager.DrawImageBox);
@@ -272,7 +272,7 @@ namespace Office2013RedDarkGrey.Tests
             AssertColor(Grey160, paintManager.GetDescriptionTextColor(splitButton));
             using (Bitmap bitmap = Paint(dropDown, e => paintManager.PaintDropDownBackground(dropDown, dropDown.ClientRectangle, e)))
             {
-                Assert.Equal(Art("PopupMenuDropDownArrowDisabled").GetPixel(0, 0), bitmap.GetPixel(10, 11));
+                Assert.Equal(Art("PopupMenuDropDownArrowDisabled"), bitmap.GetPixel(10, 11));
             }
         }
 
@@ -295,11 +295,11 @@ namespace Office2013RedDarkGrey.Tests
 
             Assert.Equal(Blank, painted());
             splitButton.IsPopupOpen = true;
-            Assert.Equal(texture == null ? Blank : Art(texture).GetPixel(0, 0), painted());
+            Assert.Equal(Art(texture), painted());
             splitButton.IsPopupOpen = false;
             using (Focus(splitButton))
             {
-                Assert.Equal(texture == null ? Blank : Art(texture).GetPixel(0, 0), painted());
+                Assert.Equal(Art(texture), painted());
             }
         }
 
@@ -322,7 +322,7 @@ namespace Office2013RedDarkGrey.Tests
 
             Assert.Equal(Blank, painted());
             splitButton.IsPopupOpen = true;
-            Assert.Equal(texture == null ? Blank : Art(texture).GetPixel(0, 0), painted());
+            Assert.Equal(Art(texture), painted());
         }
 
         /// <summary>
@@ -334,14 +334,14 @@ namespace Office2013RedDarkGrey.Tests
 
             using (Bitmap bitmap = Paint(item, e => drawSelection(item, e)))
             {
-                Assert.Equal(Art("PopupMenuItemSelection").GetPixel(0, 0), bitmap.GetPixel(1, 1));
-                Assert.Equal(Art("PopupMenuItemSelection").GetPixel(0, 0), bitmap.GetPixel(58, 18));
+                Assert.Equal(Art("PopupMenuItemSelection"), bitmap.GetPixel(1, 1));
+                Assert.Equal(Art("PopupMenuItemSelection"), bitmap.GetPixel(58, 18));
             }
 
             using (Bitmap bitmap = Paint(item, e => drawImageBox(item, e, new Rectangle(0, 0, 25, 20))))
             {
-                Assert.Equal(Art("PopupMenuImageBoxBackground").GetPixel(0, 0), bitmap.GetPixel(1, 1));
-                Assert.Equal(Art("PopupMenuImageBoxBackground").GetPixel(0, 0), bitmap.GetPixel(23, 18));
+                Assert.Equal(Art("PopupMenuImageBoxBackground"), bitmap.GetPixel(1, 1));
+                Assert.Equal(Art("PopupMenuImageBoxBackground"), bitmap.GetPixel(23, 18));
                 Assert.Equal(Blank, bitmap.GetPixel(26, 10));
             }
         }

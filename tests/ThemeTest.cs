@@ -87,11 +87,12 @@ namespace Office2013RedDarkGrey.Tests
         }
 
         /// <summary>
-        /// The theme's image of that name.
+        /// The one plain colour of the theme's placeholder image of that name; <see cref="Blank"/>, what is left
+        /// where nothing is painted, for no name.
         /// </summary>
-        protected static Bitmap Art(string name)
+        protected static Color Art(string name)
         {
-            return (Bitmap)Resources.ResourceManager.GetObject(name, null);
+            return name == null ? Blank : ((Bitmap)Resources.ResourceManager.GetObject(name, null)).GetPixel(0, 0);
         }
 
         /// <summary>
@@ -105,7 +106,7 @@ namespace Office2013RedDarkGrey.Tests
                 return;
             }
 
-            Assert.Equal(Art(expected).GetPixel(24, 24), ColorOf(glyph));
+            Assert.Equal(Art(expected), ColorOf(glyph));
         }
 
         protected static void AssertColor(Color expected, Color actual)
