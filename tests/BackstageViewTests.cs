@@ -476,7 +476,7 @@ namespace Office2013RedDarkGrey.Tests
                 Assert.Equal(Art("ButtonPressing"), bitmap.GetPixel(15, 12));
             }
 
-            dropDown.Enabled = splitButton.Enabled = false;
+            splitButton.Enabled = false;
             AssertColor(Grey160, paintManager.GetTextColor(splitButton));
             using (Bitmap bitmap = Paint(dropDown, e => paintManager.PaintDropDownBackground(dropDown, dropDown.ClientRectangle, e)))
             {

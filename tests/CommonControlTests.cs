@@ -279,13 +279,9 @@ namespace Office2013RedDarkGrey.Tests
         {
             ISliderPaintManager paintManager = Factory.SliderPaintManager;
             Slider slider = Sized(new Slider(), 40, 20);
-            Slider outer = Sized(new Slider(), 44, 24);
+            slider.Padding = paintManager.GetPadding(slider);
 
-            Func<Bitmap> paint = () => Paint(outer, e =>
-            {
-                e.Graphics.TranslateTransform(2, 2);
-                paintManager.PaintBackground(slider, e);
-            });
+            Func<Bitmap> paint = () => Paint(slider, e => paintManager.PaintBackground(slider, e));
             using (Bitmap bitmap = paint())
             {
                 Assert.False(Painted(bitmap), "no focus rectangle while unfocused");
@@ -294,8 +290,12 @@ namespace Office2013RedDarkGrey.Tests
             using (Form form = Focus(slider))
             using (Bitmap bitmap = paint())
             {
-                Assert.True(Painted(bitmap, new Rectangle(0, 0, 2, 24)), "the focus rectangle stands one pixel out");
-                Assert.False(Painted(bitmap, new Rectangle(2, 2, 40, 20)), "and nothing inside");
+                foreach (Rectangle edge in new[] { new Rectangle(0, 0, 40, 1), new Rectangle(0, 19, 40, 1), new Rectangle(0, 0, 1, 20), new Rectangle(39, 0, 1, 20) })
+                {
+                    Assert.True(Painted(bitmap, edge), "the focus rectangle lies on the slider's outer pixels: " + edge);
+                }
+
+                Assert.False(Painted(bitmap, new Rectangle(1, 1, 38, 18)), "and nothing further in");
                 slider.FocusCuesAllowed = false;
                 using (Bitmap withoutCues = paint())
                 {

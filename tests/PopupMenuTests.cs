@@ -268,7 +268,7 @@ namespace Office2013RedDarkGrey.Tests
             }
 
             AssertDrawsSelectionAndImageBox(paintManager.DrawSelection, paintManager.DrawImageBox);
-            splitButton.Enabled = dropDown.Enabled = false;
+            splitButton.Enabled = false;
             AssertColor(Grey160, paintManager.GetDescriptionTextColor(splitButton));
             using (Bitmap bitmap = Paint(dropDown, e => paintManager.PaintDropDownBackground(dropDown, dropDown.ClientRectangle, e)))
             {
@@ -330,12 +330,13 @@ namespace Office2013RedDarkGrey.Tests
         /// </summary>
         private static void AssertDrawsSelectionAndImageBox(Action<Control, PaintEventArgs> drawSelection, Action<Control, PaintEventArgs, Rectangle> drawImageBox)
         {
-            Control item = Sized(new Control(), 60, 20);
+            Control item = Sized(new Control(), 120, 22);
 
             using (Bitmap bitmap = Paint(item, e => drawSelection(item, e)))
             {
                 Assert.Equal(Art("PopupMenuItemSelection"), bitmap.GetPixel(1, 1));
-                Assert.Equal(Art("PopupMenuItemSelection"), bitmap.GetPixel(58, 18));
+                Assert.Equal(Art("PopupMenuItemSelection"), bitmap.GetPixel(118, 20));
+                Assert.True(Covered(bitmap, new Rectangle(1, 1, 118, 20)), "every stretched part is painted");
             }
 
             using (Bitmap bitmap = Paint(item, e => drawImageBox(item, e, new Rectangle(0, 0, 25, 20))))

@@ -75,6 +75,25 @@ namespace Office2013RedDarkGrey.Tests
             return false;
         }
 
+        /// <summary>
+        /// Whether every pixel inside the area was painted over <see cref="Blank"/>.
+        /// </summary>
+        protected static bool Covered(Bitmap bitmap, Rectangle area)
+        {
+            for (int y = area.Top; y < area.Bottom; y++)
+            {
+                for (int x = area.Left; x < area.Right; x++)
+                {
+                    if (bitmap.GetPixel(x, y) == Blank)
+                    {
+                        return false;
+                    }
+                }
+            }
+
+            return true;
+        }
+
         protected static Color ColorOf(Glyph glyph)
         {
             using (Bitmap bitmap = new Bitmap(48, 48))

@@ -81,6 +81,7 @@ namespace Elegant.Ui
         public SplitButton()
         {
             DropDown = new SplitButtonChildDropDown(this);
+            Controls.Add(DropDown);
         }
 
         public FlatStyle FlatStyle { get; set; } = FlatStyle.Standard;
@@ -226,6 +227,22 @@ namespace Elegant.Ui
         public TickStyle TickStyle { get; set; }
 
         public bool FocusCuesAllowed { get; set; } = true;
+
+        /// <summary>
+        /// The client area less the padding, as a WinForms container keeps it.
+        /// </summary>
+        public override Rectangle DisplayRectangle
+        {
+            get
+            {
+                Rectangle client = ClientRectangle;
+                return new Rectangle(
+                    client.X + Padding.Left,
+                    client.Y + Padding.Top,
+                    client.Width - Padding.Horizontal,
+                    client.Height - Padding.Vertical);
+            }
+        }
     }
 
     public class SliderButton : Control

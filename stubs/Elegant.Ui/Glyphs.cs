@@ -122,7 +122,13 @@ namespace Elegant.Ui
                 return;
             }
 
-            g.DrawImage(_image, destination, source, GraphicsUnit.Pixel);
+            // libgdiplus leaves parts of a source rectangle unpainted when it stretches it into another size
+            // (through either DrawImage overload, where the two share one dimension): cut the part out and
+            // draw it whole.
+            using (Bitmap part = ((Bitmap)_image).Clone(source, _image.PixelFormat))
+            {
+                g.DrawImage(part, destination);
+            }
         }
     }
 
