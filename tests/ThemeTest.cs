@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Elegant.Ui;
 using Elegant.Ui.Common.Theme.Office2013RedDarkGrey;
@@ -60,19 +62,7 @@ namespace Office2013RedDarkGrey.Tests
         /// </summary>
         protected static bool Painted(Bitmap bitmap, Rectangle? area = null)
         {
-            Rectangle bounds = Rectangle.Intersect(area ?? new Rectangle(Point.Empty, bitmap.Size), new Rectangle(Point.Empty, bitmap.Size));
-            for (int y = bounds.Top; y < bounds.Bottom; y++)
-            {
-                for (int x = bounds.Left; x < bounds.Right; x++)
-                {
-                    if (bitmap.GetPixel(x, y) != Blank)
-                    {
-                        return true;
-                    }
-                }
-            }
-
-            return false;
+            return Pixels(bitmap, area).Any(pixel => pixel != Blank);
         }
 
         /// <summary>
@@ -80,18 +70,19 @@ namespace Office2013RedDarkGrey.Tests
         /// </summary>
         protected static bool Covered(Bitmap bitmap, Rectangle area)
         {
-            for (int y = area.Top; y < area.Bottom; y++)
+            return Pixels(bitmap, area).All(pixel => pixel != Blank);
+        }
+
+        private static IEnumerable<Color> Pixels(Bitmap bitmap, Rectangle? area)
+        {
+            Rectangle bounds = Rectangle.Intersect(area ?? new Rectangle(Point.Empty, bitmap.Size), new Rectangle(Point.Empty, bitmap.Size));
+            for (int y = bounds.Top; y < bounds.Bottom; y++)
             {
-                for (int x = area.Left; x < area.Right; x++)
+                for (int x = bounds.Left; x < bounds.Right; x++)
                 {
-                    if (bitmap.GetPixel(x, y) == Blank)
-                    {
-                        return false;
-                    }
+                    yield return bitmap.GetPixel(x, y);
                 }
             }
-
-            return true;
         }
 
         protected static Color ColorOf(Glyph glyph)
