@@ -312,6 +312,7 @@ namespace Office2013RedDarkGrey.Tests
                 Assert.Equal(Art("UpArrowNormal"), bitmap.GetPixel(8, 5));
             }
 
+            Assert.NotSame(PartGlyph(paintManager, "GetDropDownButtonGlyph", dropDown), PartGlyph(paintManager, "GetUpDownButtonGlyph", up));
             picker.State = (int)DateTimePickerState.Disabled;
             picker.Enabled = false;
             AssertTexture("BVTextBoxDisabledBackground", paintManager.GetBorderGlyph(picker));

@@ -199,6 +199,7 @@ namespace Office2013RedDarkGrey.Tests
                 Assert.Equal(Art("DropDownArrowNormal"), bitmap.GetPixel(8, 5));
             }
 
+            Assert.NotSame(PartGlyph(paintManager, "GetDropDownButtonGlyph", dropDown), PartGlyph(paintManager, "GetUpDownButtonGlyph", new DateTimePickerUpDownButton()));
             AssertDrawsSelectionAndImageBox(paintManager.DrawSelection, paintManager.DrawImageBox);
             picker.State = (int)DateTimePickerState.Disabled;
             AssertColor(Unfocused, ColorOf(paintManager.GetBorderGlyph(picker)));
@@ -267,6 +268,8 @@ namespace Office2013RedDarkGrey.Tests
                 Assert.Equal(Art("ButtonPressing"), bitmap.GetPixel(9, 15));
             }
 
+            SplitButtonChildButton button = new SplitButtonChildButton(splitButton) { State = (int)SplitButtonChildButtonState.Pressed };
+            Assert.NotSame(PartGlyph(paintManager, "GetButtonBackgroundGlyph", button), PartGlyph(paintManager, "GetDropDownBackgroundGlyph", dropDown));
             AssertDrawsSelectionAndImageBox(paintManager.DrawSelection, paintManager.DrawImageBox);
             splitButton.Enabled = false;
             AssertColor(Grey160, paintManager.GetDescriptionTextColor(splitButton));

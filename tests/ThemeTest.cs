@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Elegant.Ui;
 using Elegant.Ui.Common.Theme.Office2013RedDarkGrey;
@@ -117,6 +118,14 @@ namespace Office2013RedDarkGrey.Tests
             }
 
             Assert.Equal(Art(expected), ColorOf(glyph));
+        }
+
+        /// <summary>
+        /// The glyph that the paint manager's protected getter of that name gives for the part, the one it paints with.
+        /// </summary>
+        protected static Glyph PartGlyph(object paintManager, string getter, System.Windows.Forms.Control part)
+        {
+            return (Glyph)paintManager.GetType().GetMethod(getter, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(paintManager, new object[] { part });
         }
 
         protected static void AssertColor(Color expected, Color actual)

@@ -3,6 +3,7 @@ namespace Elegant.Ui
 	public abstract class PopupMenuSplitButtonPaintManagerBase:Elegant.Ui.CommonFiles.SplitButtonPaintManagerBase,Elegant.Ui.IPopupMenuSplitButtonPaintManager
 	{
 		private readonly System.Collections.Generic.Dictionary<System.Drawing.Bitmap,Elegant.Ui.Glyph> _glyphs=new System.Collections.Generic.Dictionary<System.Drawing.Bitmap,Elegant.Ui.Glyph>();
+		private readonly System.Collections.Generic.Dictionary<System.Drawing.Bitmap,Elegant.Ui.Glyph> _dropDownGlyphs=new System.Collections.Generic.Dictionary<System.Drawing.Bitmap,Elegant.Ui.Glyph>();
 		private Elegant.Ui.TextureGlyph _selectionGlyph;
 		private Elegant.Ui.TextureGlyph _imageBoxGlyph;
 		public override Elegant.Ui.Glyph GetBackgroundGlyph(System.Windows.Forms.Control control)
@@ -70,10 +71,10 @@ namespace Elegant.Ui
 				}
 			}
 			Elegant.Ui.Glyph glyph;
-			if (!_glyphs.TryGetValue(image,out glyph))
+			if (!_dropDownGlyphs.TryGetValue(image,out glyph))
 			{
 				glyph=new Elegant.Ui.TextureGlyph(image,padding);
-				_glyphs[image]=glyph;
+				_dropDownGlyphs[image]=glyph;
 			}
 			return glyph;
 		}

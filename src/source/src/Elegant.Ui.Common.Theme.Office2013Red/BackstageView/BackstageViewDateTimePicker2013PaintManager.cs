@@ -18,6 +18,11 @@ namespace Elegant.Ui
         private readonly Dictionary<Bitmap, Glyph> _glyphs = new Dictionary<Bitmap, Glyph>();
 
         /// <summary>
+        /// Glyphs of the up-down buttons, laid out with their own padding.
+        /// </summary>
+        private readonly Dictionary<Bitmap, Glyph> _upDownButtonGlyphs = new Dictionary<Bitmap, Glyph>();
+
+        /// <summary>
         /// Gets the editor area (where user input goes) back color.
         /// </summary>
         /// <param name="control">
@@ -207,10 +212,10 @@ namespace Elegant.Ui
             }
 
             Glyph glyph;
-            if (!_glyphs.TryGetValue(image, out glyph))
+            if (!_upDownButtonGlyphs.TryGetValue(image, out glyph))
             {
                 glyph = new TextureGlyph(image, new Padding(3));
-                _glyphs[image] = glyph;
+                _upDownButtonGlyphs[image] = glyph;
             }
 
             return glyph;

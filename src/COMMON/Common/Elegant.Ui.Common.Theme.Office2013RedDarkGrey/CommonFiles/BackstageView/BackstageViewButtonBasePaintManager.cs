@@ -121,10 +121,10 @@ namespace Elegant.Ui
             }
 
             Glyph glyph;
-            if (!_glyphs.TryGetValue(buttonImage, out glyph))
+            if (!_upDownButtonGlyphs.TryGetValue(buttonImage, out glyph))
             {
                 glyph = new TextureGlyph(buttonImage, new Padding(3));
-                _glyphs[buttonImage] = glyph;
+                _upDownButtonGlyphs[buttonImage] = glyph;
             }
 
             return glyph;
@@ -146,6 +146,7 @@ namespace Elegant.Ui
         }
 
         private readonly Dictionary<Bitmap, Glyph> _glyphs = new Dictionary<Bitmap, Glyph>();
+        private readonly Dictionary<Bitmap, Glyph> _upDownButtonGlyphs = new Dictionary<Bitmap, Glyph>();
     }
 
     public class BackstageViewDropDown2013PaintManager 
