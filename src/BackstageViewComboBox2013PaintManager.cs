@@ -13,7 +13,7 @@ namespace Elegant.Ui
     public class BackstageViewComboBox2013PaintManager : ComboBoxPaintManagerBase
     {
         /// <summary>
-        /// Dictionary of glyphs shared by all instances of this class.
+        /// Dictionary of this paint manager's glyphs, by the bitmap each is made from.
         /// </summary>
         private readonly Dictionary<Bitmap, Glyph> _glyphs = new Dictionary<Bitmap, Glyph>();
 

@@ -23,62 +23,62 @@ namespace Elegant.Ui
         {
             Bitmap arrowImage = dropDown.Enabled ? Resources.DropDownArrowNormal : Resources.DropDownArrowDisabled;
 
-            Glyph g;
+            Glyph glyph;
 
-            if (!_glyphs.TryGetValue(arrowImage, out g))
+            if (!_glyphs.TryGetValue(arrowImage, out glyph))
             {
-                g = new TextureGlyph(arrowImage)
+                glyph = new TextureGlyph(arrowImage)
                 {
                     GlyphAlignment = DockStyle.Fill                    
                 };
-                _glyphs[arrowImage] = g;
+                _glyphs[arrowImage] = glyph;
             }
 
-            return g;
+            return glyph;
         }
 
         public override Glyph GetBackgroundGlyph(System.Windows.Forms.Control control)
         {
             DropDown dropDown = (DropDown)control;
 
-            Bitmap arrowImage;
+            Bitmap buttonImage;
 
             switch ((DropDownState)dropDown.State)
             {
                 case DropDownState.AnimatingNormalToHover:
                 case DropDownState.Hovered:
-                    arrowImage = Resources.ButtonHovered;
+                    buttonImage = Resources.ButtonHovered;
                     break;
 
                 case DropDownState.Pressed:
                 case DropDownState.PressedOutside:
-                    arrowImage = Resources.ButtonPressing;
+                    buttonImage = Resources.ButtonPressing;
                     break;
 
                 case DropDownState.Disabled:
-                    arrowImage = dropDown.FlatStyle == FlatStyle.Standard ? Resources.ButtonDisabled : null;
+                    buttonImage = dropDown.FlatStyle == FlatStyle.Standard ? Resources.ButtonDisabled : null;
                     break;
 
                 default:
-                    arrowImage = dropDown.FlatStyle == FlatStyle.Standard ? Resources.ButtonNormal : null;
+                    buttonImage = dropDown.FlatStyle == FlatStyle.Standard ? Resources.ButtonNormal : null;
                     break;
             }
 
-            if (arrowImage == null)
+            if (buttonImage == null)
             {
                 return Glyph.Empty;
             }
 
-            Glyph arrowGlyph;
-            if (!_glyphs.TryGetValue(arrowImage, out arrowGlyph))
+            Glyph backgroundGlyph;
+            if (!_glyphs.TryGetValue(buttonImage, out backgroundGlyph))
             {
-                arrowGlyph = new TextureGlyph(
-                    arrowImage,
+                backgroundGlyph = new TextureGlyph(
+                    buttonImage,
                     new Padding(3, 3, 3, 5));
-                _glyphs[arrowImage] = arrowGlyph;
+                _glyphs[buttonImage] = backgroundGlyph;
             }
 
-            return arrowGlyph;
+            return backgroundGlyph;
         }
 
         private readonly Dictionary<Bitmap, Glyph> _glyphs = new Dictionary<Bitmap, Glyph>();

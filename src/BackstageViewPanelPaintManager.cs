@@ -25,19 +25,19 @@ namespace Elegant.Ui
                 return result;
             }
 
-            System.Windows.Forms.Control p = panel.Parent;
-            while (p != null)
+            System.Windows.Forms.Control parent = panel.Parent;
+            while (parent != null)
             {
-                if (p is BackstageView)
+                if (parent is BackstageView)
                 {
                     break;
                 }
-                p = p.Parent;
+                parent = parent.Parent;
             }
 
 
-            if (p != null && 
-                ((BackstageView)p).GetPanelStyle(panel) == BackstageViewPanelStyle.SemiTransparent)
+            if (parent != null && 
+                ((BackstageView)parent).GetPanelStyle(panel) == BackstageViewPanelStyle.SemiTransparent)
             {
                 if (_backstageViewPanelSemiTransparentBackground == null)
                 {

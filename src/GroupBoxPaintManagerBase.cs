@@ -50,13 +50,13 @@ namespace Elegant.Ui
 
         public virtual void PaintText(GroupBox groupBox, Graphics g)
         {
-            IntPtr font = groupBox.Font.ToHfont();
+            IntPtr fontHandle = groupBox.Font.ToHfont();
             Rectangle textRectangle = GetTextRectangle(groupBox);
                         
-            GdiUtilities.DrawText(groupBox, g, textRectangle, font, GetTextColor(groupBox), 
+            GdiUtilities.DrawText(groupBox, g, textRectangle, fontHandle, GetTextColor(groupBox), 
                 GdiUtilities.DrawTextFormatFlags.DT_LEFT | GdiUtilities.DrawTextFormatFlags.DT_WORDBREAK, groupBox.Text);
 
-            WinApi.DeleteObject(font);
+            WinApi.DeleteObject(fontHandle);
         }
 
         protected Rectangle GetTextRectangle(GroupBox groupBox)

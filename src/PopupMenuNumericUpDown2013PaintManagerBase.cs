@@ -67,13 +67,13 @@ namespace Elegant.Ui
         {
             Bitmap buttonImage;
 
-            Padding p = new Padding(3);
+            Padding padding = new Padding(3);
 
             switch ((NumericUpDownButtonState)button.State)
             {
                 case NumericUpDownButtonState.Disabled:
                     buttonImage = Resources.ButtonDisabled;
-                    p = Padding.Empty;
+                    padding = Padding.Empty;
                     break;
 
                 case NumericUpDownButtonState.MouseOver:
@@ -93,7 +93,7 @@ namespace Elegant.Ui
             Glyph glyph;
             if (false == _glyphs.TryGetValue(buttonImage, out glyph))
             {
-                glyph = new TextureGlyph(buttonImage, p);
+                glyph = new TextureGlyph(buttonImage, padding);
                 _glyphs[buttonImage] = glyph;
             }
 

@@ -100,21 +100,21 @@ namespace Elegant.Ui.CommonFiles
             }
 
             glyph = Glyph.Empty;
-            Bitmap previousBitmap = null;
+            Bitmap backgroundBitmap = null;
 
             switch (backgroundGlyphsIndex)
             {
                 case 1:
-                    previousBitmap = Elegant.Ui.Properties.Resources.BVNavBarButtonHovered;
+                    backgroundBitmap = Elegant.Ui.Properties.Resources.BVNavBarButtonHovered;
                     break;
                 case 2:
-                    previousBitmap = Elegant.Ui.Properties.Resources.BVNavBarButtonDisabledHovered;
+                    backgroundBitmap = Elegant.Ui.Properties.Resources.BVNavBarButtonDisabledHovered;
                     break;
             }
 
-            if (previousBitmap != null)
+            if (backgroundBitmap != null)
             {
-                glyph = new TextureGlyph(previousBitmap, GetBackstageViewButtonBackgroundGlyphLayoutPadding(backstageView, backstageViewButton));
+                glyph = new TextureGlyph(backgroundBitmap, GetBackstageViewButtonBackgroundGlyphLayoutPadding(backstageView, backstageViewButton));
             }
 
             _buttonBackgroundGlyphs[backgroundGlyphsIndex] = glyph;
@@ -696,14 +696,14 @@ namespace Elegant.Ui.CommonFiles
         /// </returns>
         public override Glyph GetBackstageViewTabBackgroundGlyph(BackstageView backstageView, Control backstageViewTab)
         {
-            ToggleButton backstageViewButton = (ToggleButton) backstageViewTab;
+            ToggleButton tabButton = (ToggleButton) backstageViewTab;
 
             int backgroundGlyphsIndex = 0;
-            if (backstageViewButton.Pressed)
+            if (tabButton.Pressed)
             {
-                backgroundGlyphsIndex = (backstageViewButton.Hovered) ? 1 : 2;
+                backgroundGlyphsIndex = (tabButton.Hovered) ? 1 : 2;
             }
-            else if (backstageViewButton.Hovered)
+            else if (tabButton.Hovered)
             {
                 backgroundGlyphsIndex = 1;
             }
@@ -715,20 +715,20 @@ namespace Elegant.Ui.CommonFiles
             }
 
             glyph = Glyph.Empty;
-            Bitmap previousBitmap = null;
+            Bitmap backgroundBitmap = null;
 
-            if (backstageViewButton.Pressed)
+            if (tabButton.Pressed)
             {
-                previousBitmap = (backstageViewButton.Hovered) ? Elegant.Ui.Properties.Resources.BVTabHovered : Elegant.Ui.Properties.Resources.BVTabPressed;
+                backgroundBitmap = (tabButton.Hovered) ? Elegant.Ui.Properties.Resources.BVTabHovered : Elegant.Ui.Properties.Resources.BVTabPressed;
             }
-            else if (backstageViewButton.Hovered)
+            else if (tabButton.Hovered)
             {
-                previousBitmap = Elegant.Ui.Properties.Resources.BVTabHovered;
+                backgroundBitmap = Elegant.Ui.Properties.Resources.BVTabHovered;
             }
 
-            if (previousBitmap != null)
+            if (backgroundBitmap != null)
             {
-                glyph = new TextureGlyph(previousBitmap, new Padding(0));
+                glyph = new TextureGlyph(backgroundBitmap, new Padding(0));
             }
 
             _tabBackgroundGlyphs[backgroundGlyphsIndex] = glyph;

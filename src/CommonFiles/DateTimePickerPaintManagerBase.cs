@@ -9,7 +9,7 @@ namespace Elegant.Ui.CommonFiles
 {
     public abstract class DateTimePickerPaintManagerBase : InputControlWithLabelPaintManager, IDateTimePickerPaintManager
     {
-        public virtual int GetDropDownButtonWidth(DateTimePicker comboBox)
+        public virtual int GetDropDownButtonWidth(DateTimePicker dateTimePicker)
         {
             int width = SystemInformation.VerticalScrollBarWidth;
 

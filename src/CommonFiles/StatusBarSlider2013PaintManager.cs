@@ -15,34 +15,34 @@ namespace Elegant.Ui.CommonFiles
 
         public override Glyph GetButtonGlyph(SliderButton button)
         {
-            Bitmap buttonGlyph;
+            Bitmap buttonImage;
 
             if (button.Direction == PreviousNextDirection.Previous)
                 if (!button.Enabled)
-                    buttonGlyph = Properties.Resources.StatusBarSliderPreviousButtonDisabled;
+                    buttonImage = Properties.Resources.StatusBarSliderPreviousButtonDisabled;
                 else if (button.MousePressing)
-                    buttonGlyph = Properties.Resources.StatusBarSliderPreviousButtonHovered;
+                    buttonImage = Properties.Resources.StatusBarSliderPreviousButtonHovered;
                 else if (button.Hovered)
-                    buttonGlyph = Properties.Resources.StatusBarSliderPreviousButtonHovered;
+                    buttonImage = Properties.Resources.StatusBarSliderPreviousButtonHovered;
                 else
-                    buttonGlyph = Properties.Resources.StatusBarSliderPreviousButtonNormal;
+                    buttonImage = Properties.Resources.StatusBarSliderPreviousButtonNormal;
             else if (!button.Enabled)
-                buttonGlyph = Properties.Resources.StatusBarSliderNextButtonDisabled;
+                buttonImage = Properties.Resources.StatusBarSliderNextButtonDisabled;
             else if (button.MousePressing)
-                buttonGlyph = Properties.Resources.StatusBarSliderNextButtonHovered;
+                buttonImage = Properties.Resources.StatusBarSliderNextButtonHovered;
             else if (button.Hovered)
-                buttonGlyph = Properties.Resources.StatusBarSliderNextButtonHovered;
+                buttonImage = Properties.Resources.StatusBarSliderNextButtonHovered;
             else
-                buttonGlyph = Properties.Resources.StatusBarSliderNextButtonNormal;
+                buttonImage = Properties.Resources.StatusBarSliderNextButtonNormal;
 
             Glyph glyph;
-            if (!_glyphs.TryGetValue(buttonGlyph, out glyph))
+            if (!_glyphs.TryGetValue(buttonImage, out glyph))
             {
-                var textureGlyph = new TextureGlyph(buttonGlyph);
+                var textureGlyph = new TextureGlyph(buttonImage);
                 if (Control.ScaleFactor.Width > 1)
                     textureGlyph.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 
-                _glyphs[buttonGlyph] = textureGlyph;
+                _glyphs[buttonImage] = textureGlyph;
                 glyph = textureGlyph;
             }
 
@@ -56,14 +56,14 @@ namespace Elegant.Ui.CommonFiles
 
         public override Glyph GetTickGlyph(Slider slider)
         {
-            Bitmap tickGlyph = Properties.Resources.StatusBarSliderTick;
+            Bitmap tickImage = Properties.Resources.StatusBarSliderTick;
             var padding = new Padding(0, 0, 0, 0);
 
             Glyph glyph;
-            if (!_glyphs.TryGetValue(tickGlyph, out glyph))
+            if (!_glyphs.TryGetValue(tickImage, out glyph))
             {
-                glyph = new TextureGlyph(tickGlyph, padding);
-                _glyphs[tickGlyph] = glyph;
+                glyph = new TextureGlyph(tickImage, padding);
+                _glyphs[tickImage] = glyph;
             }
 
             return glyph;
@@ -107,13 +107,13 @@ namespace Elegant.Ui.CommonFiles
 
         public override Glyph GetTrackGlyph(SliderTrack track)
         {
-            Bitmap trackGlyph = Properties.Resources.StatusBarSliderTrack;
+            Bitmap trackImage = Properties.Resources.StatusBarSliderTrack;
 
             Glyph glyph;
-            if (!_glyphs.TryGetValue(trackGlyph, out glyph))
+            if (!_glyphs.TryGetValue(trackImage, out glyph))
             {
-                glyph = new TextureGlyph(trackGlyph, new Padding(0, 0, 0, 0));
-                _glyphs[trackGlyph] = glyph;
+                glyph = new TextureGlyph(trackImage, new Padding(0, 0, 0, 0));
+                _glyphs[trackImage] = glyph;
             }
 
             return glyph;
@@ -121,62 +121,62 @@ namespace Elegant.Ui.CommonFiles
 
         public override Glyph GetThumbGlyph(SliderThumb thumb)
         {
-            Bitmap thumbGlyph;
+            Bitmap thumbImage;
             Padding outerPadding;
 
             switch (thumb.Slider.TickStyle)
             {
                 case TickStyle.BottomRight:
                     if (!thumb.Enabled)
-                        thumbGlyph = null;
+                        thumbImage = null;
                     else if (thumb.MousePressing || thumb.Capture)
-                        thumbGlyph = Properties.Resources.StatusBarSliderThumbHovered;
+                        thumbImage = Properties.Resources.StatusBarSliderThumbHovered;
                     else if (thumb.Hovered)
-                        thumbGlyph = Properties.Resources.StatusBarSliderThumbHovered;
+                        thumbImage = Properties.Resources.StatusBarSliderThumbHovered;
                     else
-                        thumbGlyph = Properties.Resources.StatusBarSliderThumbNormal;
+                        thumbImage = Properties.Resources.StatusBarSliderThumbNormal;
 
                     outerPadding = new Padding(0, 0, 0, 0);
                     break;
 
                 case TickStyle.Centered:
                     if (!thumb.Enabled)
-                        thumbGlyph = null;
+                        thumbImage = null;
                     else if (thumb.MousePressing || thumb.Capture)
-                        thumbGlyph = Properties.Resources.StatusBarSliderThumbHovered;
+                        thumbImage = Properties.Resources.StatusBarSliderThumbHovered;
                     else if (thumb.Hovered)
-                        thumbGlyph = Properties.Resources.StatusBarSliderThumbHovered;
+                        thumbImage = Properties.Resources.StatusBarSliderThumbHovered;
                     else
-                        thumbGlyph = Properties.Resources.StatusBarSliderThumbNormal;
+                        thumbImage = Properties.Resources.StatusBarSliderThumbNormal;
 
                     outerPadding = new Padding(0, 0, 0, 0);
                     break;
 
                 default:
                     if (!thumb.Enabled)
-                        thumbGlyph = null;
+                        thumbImage = null;
                     else if (thumb.MousePressing || thumb.Capture)
-                        thumbGlyph = Properties.Resources.StatusBarSliderThumbHovered;
+                        thumbImage = Properties.Resources.StatusBarSliderThumbHovered;
                     else if (thumb.Hovered)
-                        thumbGlyph = Properties.Resources.StatusBarSliderThumbHovered;
+                        thumbImage = Properties.Resources.StatusBarSliderThumbHovered;
                     else
-                        thumbGlyph = Properties.Resources.StatusBarSliderThumbNormal;
+                        thumbImage = Properties.Resources.StatusBarSliderThumbNormal;
 
                     outerPadding = new Padding(0, 0, 0, 0);
                     break;
             }
 
-            if (thumbGlyph == null)
+            if (thumbImage == null)
                 return Glyph.Empty;
 
             Glyph glyph;
-            if (!_glyphs.TryGetValue(thumbGlyph, out glyph))
+            if (!_glyphs.TryGetValue(thumbImage, out glyph))
             {
-                var textureGlyph = new TextureGlyph(thumbGlyph, outerPadding);
+                var textureGlyph = new TextureGlyph(thumbImage, outerPadding);
                 if (Control.ScaleFactor.Width > 1)
                     textureGlyph.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 
-                _glyphs[thumbGlyph] = textureGlyph;
+                _glyphs[thumbImage] = textureGlyph;
                 glyph = textureGlyph;
             }
 

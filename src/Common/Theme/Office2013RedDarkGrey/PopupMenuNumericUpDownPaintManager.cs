@@ -76,26 +76,26 @@ namespace Elegant.Ui.Common.Theme.Office2013RedDarkGrey
         /// </returns>
         public override Glyph GetBorderGlyph(InputControlWithLabel control)
         {
-            Color previousBorderColor;
+            Color borderColor;
 
             NumericUpDownState state = (NumericUpDownState) control.State;
 
             if (state == NumericUpDownState.Focused || state == NumericUpDownState.Hovered ||
                 state == NumericUpDownState.HoveredStartCondition || state == NumericUpDownState.FocusedStartCondition)
             {
-                previousBorderColor = Color.FromArgb(247, 168, 171);
+                borderColor = Color.FromArgb(247, 168, 171);
             }
             else
             {
-                previousBorderColor = Color.FromArgb(171, 171, 171);
+                borderColor = Color.FromArgb(171, 171, 171);
             }
 
             Glyph glyph;
 
-            if (!_glyphsByColor.TryGetValue(previousBorderColor, out glyph))
+            if (!_glyphsByColor.TryGetValue(borderColor, out glyph))
             {
-                glyph = new Glyph(previousBorderColor, string.Empty);
-                _glyphsByColor[previousBorderColor] = glyph;
+                glyph = new Glyph(borderColor, string.Empty);
+                _glyphsByColor[borderColor] = glyph;
             }
 
             return glyph;

@@ -82,25 +82,25 @@ namespace Elegant.Ui.Common.Theme.Office2013RedDarkGrey
         /// </returns>
         public override Glyph GetBorderGlyph(InputControlWithLabel control)
         {
-            Color previousBorderColor;
+            Color borderColor;
 
             TextBoxState state = (TextBoxState) control.State;
 
             if (state == TextBoxState.Focused || state == TextBoxState.ReadOnlyFocused)
             {
-                previousBorderColor = Color.FromArgb(247, 168, 171);
+                borderColor = Color.FromArgb(247, 168, 171);
             }
             else
             {
-                previousBorderColor = Color.FromArgb(171, 171, 171);
+                borderColor = Color.FromArgb(171, 171, 171);
             }
 
             Glyph glyph;
 
-            if (!_glyphs.TryGetValue(previousBorderColor, out glyph))
+            if (!_glyphs.TryGetValue(borderColor, out glyph))
             {
-                glyph = new Glyph(previousBorderColor, string.Empty);
-                _glyphs[previousBorderColor] = glyph;
+                glyph = new Glyph(borderColor, string.Empty);
+                _glyphs[borderColor] = glyph;
             }
 
             return glyph;
