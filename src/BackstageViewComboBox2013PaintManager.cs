@@ -44,7 +44,7 @@ namespace Elegant.Ui
         /// </returns>
         public override Color GetTextColor(System.Windows.Forms.Control control)
         {
-            if (((System.Windows.Forms.Control)control).Enabled)
+            if (control.Enabled)
             {
                 return Color.FromArgb(59, 59, 59);
             }
@@ -167,7 +167,7 @@ namespace Elegant.Ui
         /// </returns>
         protected override Image GetDropDownArrow(DropDown dropDown)
         {
-            return ((System.Windows.Forms.Control)dropDown).Enabled ? Resources.DropDownArrowNormal : Resources.DropDownArrowDisabled;
+            return dropDown.Enabled ? Resources.DropDownArrowNormal : Resources.DropDownArrowDisabled;
         }
     }
 }

@@ -49,7 +49,7 @@ namespace Elegant.Ui
         /// </returns>
         public override Color GetTextColor(System.Windows.Forms.Control control)
         {
-            if (((System.Windows.Forms.Control)control).Enabled)
+            if (control.Enabled)
             {
                 return Color.FromArgb(59, 59, 59);
             }
@@ -178,7 +178,7 @@ namespace Elegant.Ui
         /// </returns>
         protected override Image GetDropDownArrow(DropDown dropDown)
         {
-            return ((System.Windows.Forms.Control)dropDown).Enabled ? Resources.DropDownArrowNormal : Resources.DropDownArrowDisabled;
+            return dropDown.Enabled ? Resources.DropDownArrowNormal : Resources.DropDownArrowDisabled;
         }
 
         /// <summary>
@@ -234,11 +234,11 @@ namespace Elegant.Ui
         {
             if (button.IsUpButton)
             {
-                return ((System.Windows.Forms.Control)button).Enabled ? Resources.UpArrowNormal : Resources.UpArrowDisabled;
+                return button.Enabled ? Resources.UpArrowNormal : Resources.UpArrowDisabled;
             }
             else
             {
-                return ((System.Windows.Forms.Control)button).Enabled ? Resources.DropDownArrowNormal : Resources.DropDownArrowDisabled;
+                return button.Enabled ? Resources.DropDownArrowNormal : Resources.DropDownArrowDisabled;
             }
         }
 

@@ -4,7 +4,6 @@ namespace Elegant.Ui
 	{
 		protected override System.Drawing.Bitmap GetCheckMark(Elegant.Ui.ToggleButtonBase toggleButton)
 		{
-			System.Drawing.Bitmap checkMark=null;
 			switch ((Elegant.Ui.RadioButtonState)toggleButton.State)
 			{
 				case Elegant.Ui.RadioButtonState.Normal:
@@ -43,7 +42,7 @@ namespace Elegant.Ui
 				}
 				default:
 				{
-					return checkMark;
+					return null;
 				}
 			}
 		}

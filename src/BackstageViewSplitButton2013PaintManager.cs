@@ -53,10 +53,9 @@ namespace Elegant.Ui
 		}
 		protected override Elegant.Ui.Glyph GetButtonBackgroundGlyph(Elegant.Ui.SplitButtonChildButton button)
 		{
-			var state=button.State;
 			System.Drawing.Bitmap image;
 			System.Windows.Forms.Padding padding;
-			switch ((Elegant.Ui.SplitButtonChildButtonState)state)
+			switch ((Elegant.Ui.SplitButtonChildButtonState)button.State)
 			{
 				case Elegant.Ui.SplitButtonChildButtonState.Hovered:
 				case Elegant.Ui.SplitButtonChildButtonState.Checked_Hovered:

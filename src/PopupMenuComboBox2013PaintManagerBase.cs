@@ -105,9 +105,7 @@ namespace Elegant.Ui
                 _selectionGlyph = new TextureGlyph(Resources.PopupMenuItemSelection, new Padding(3));
             }
 
-            var controlVisualClientRectangle = control.ClientRectangle;
-
-            _selectionGlyph.Render(control, e.Graphics, controlVisualClientRectangle);
+            _selectionGlyph.Render(control, e.Graphics, control.ClientRectangle);
         }
 
         /// <summary>
@@ -176,7 +174,7 @@ namespace Elegant.Ui
         /// </returns>
         protected override Image GetDropDownArrow(DropDown dropDown)
         {
-            return ((System.Windows.Forms.Control)dropDown).Enabled ? Resources.DropDownArrowNormal : Resources.DropDownArrowDisabled;
+            return dropDown.Enabled ? Resources.DropDownArrowNormal : Resources.DropDownArrowDisabled;
         }
     }
 }

@@ -39,8 +39,7 @@ namespace Elegant.Ui
 			{
 				_selectionGlyph=new Elegant.Ui.TextureGlyph(Elegant.Ui.Properties.Resources.PopupMenuItemSelection,new System.Windows.Forms.Padding(3));
 			}
-			var clientRect=control.ClientRectangle;
-			((Elegant.Ui.Glyph)_selectionGlyph).Render(control,e.Graphics,clientRect);
+			_selectionGlyph.Render(control,e.Graphics,control.ClientRectangle);
 		}
 		public void DrawImageBox(Elegant.Ui.Control control,System.Windows.Forms.PaintEventArgs e,System.Drawing.Rectangle bounds)
 		{
@@ -48,7 +47,7 @@ namespace Elegant.Ui
 			{
 				_imageBoxGlyph=new Elegant.Ui.TextureGlyph(Elegant.Ui.Properties.Resources.PopupMenuImageBoxBackground,this.ImageBoxGlyphLayoutPadding);
 			}
-			((Elegant.Ui.Glyph)_imageBoxGlyph).Render(control,e.Graphics,bounds);
+			_imageBoxGlyph.Render(control,e.Graphics,bounds);
 		}
 		protected abstract System.Windows.Forms.Padding ImageBoxGlyphLayoutPadding
 		{

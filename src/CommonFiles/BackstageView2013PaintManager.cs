@@ -622,10 +622,9 @@ namespace Elegant.Ui.CommonFiles
                 return _backgroundGlyph;
             }
 
-            Glyph ret = new TextureGlyph(Elegant.Ui.Properties.Resources.BVBackground, GetBackgroundGlyphLayoutPadding(backstageView));
-            _backgroundGlyph = ret;
+            _backgroundGlyph = new TextureGlyph(Elegant.Ui.Properties.Resources.BVBackground, GetBackgroundGlyphLayoutPadding(backstageView));
 
-            return ret;
+            return _backgroundGlyph;
         }
 
         /// <summary>

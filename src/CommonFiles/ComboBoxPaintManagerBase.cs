@@ -59,7 +59,7 @@ namespace Elegant.Ui.CommonFiles
             // has a larger size irrespective of the DPI, so we should correct this unexpected behaviour.
             if (Control.ScaleFactor.Width > 1 && SystemInfo.IsWindowsXPOrHigher)
             {
-                width = (int)Math.Round(width / (float)Control.ScaleFactor.Width);
+                width = (int)Math.Round(width / Control.ScaleFactor.Width);
             }
 
             return width;

@@ -19,7 +19,7 @@ namespace Elegant.Ui.CommonFiles
             base.PaintBackground(control, bounds, e);
 
             if (Control.IsInDesignMode)
-                DrawDesignerOutline((SplitButton)(object)control, bounds, e);
+                DrawDesignerOutline((SplitButton)control, bounds, e);
         }
 
         protected virtual void DrawDesignerOutline(SplitButton splitButton, Rectangle bounds, PaintEventArgs e)
@@ -54,8 +54,7 @@ namespace Elegant.Ui.CommonFiles
 
         public virtual int GetDropDownWidth(SplitButton splitButton)
         {
-            var dropDown = (SplitButtonChildDropDown)splitButton.DropDown;
-            return GetDropDownArrowSize(dropDown).Width + GetDropDownPadding(splitButton).Horizontal;
+            return GetDropDownArrowSize(splitButton.DropDown).Width + GetDropDownPadding(splitButton).Horizontal;
         }
 
         public virtual Padding GetButtonPadding(SplitButton splitButton)

@@ -57,12 +57,11 @@ namespace Elegant.Ui.CommonFiles
         public override Glyph GetTickGlyph(Slider slider)
         {
             Bitmap tickImage = Properties.Resources.StatusBarSliderTick;
-            var padding = new Padding(0, 0, 0, 0);
 
             Glyph glyph;
             if (!_glyphs.TryGetValue(tickImage, out glyph))
             {
-                glyph = new TextureGlyph(tickImage, padding);
+                glyph = new TextureGlyph(tickImage, new Padding(0, 0, 0, 0));
                 _glyphs[tickImage] = glyph;
             }
 
